@@ -1,0 +1,7 @@
+namespace GALRARIX.LED
+{
+    public enum LEDTypeEnum
+    {
+        Segments
+    }
+}

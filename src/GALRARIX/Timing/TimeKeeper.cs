@@ -1,0 +1,11 @@
+namespace GALRARIX.Timing
+{
+    public class TimeKeeper
+    {
+        public enum CountDirectionEnum
+        {
+            Up,
+            Down
+        }
+    }
+}
