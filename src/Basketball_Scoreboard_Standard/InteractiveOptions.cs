@@ -1,12 +1,4 @@
-using GALRARIX.F;
-using GALRARIX.Common;
-using GALRARIX.Scoreboard;
 using GALRARIX.OptionsModular;
-using GALRARIX.SimpleIO;
-using BSE = Basketball_Scoreboard_Standard_Events;
-using BSO = Basketball_Scoreboard_Standard_Options;
-using GALRARIX.ConversionTranslator;
-using GALRARIX.M;
 
 namespace Basketball_Scoreboard_Standard
 {

@@ -1,9 +1,8 @@
 using System;
-using MD.ScoreBanner;
-using MD.OptionsModularUI;
-using MD.OptionsModular;
-using MD.Timing;
-using MD.LED;
+using GALRARIX.ScoreBanner;
+using GALRARIX.OptionsModular;
+using GALRARIX.Timing;
+using GALRARIX.LED;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -13,7 +12,7 @@ namespace Basketball_Scoreboard_Standard
     /// Holds every operator setting for the scoreboard; the constructor supplies the default for
     /// each one.
     /// </summary>
-    internal class ScoreboardOptions : MD.OptionsModular.BaseOptionObject
+    internal class ScoreboardOptions : GALRARIX.OptionsModular.BaseOptionObject
     {
         // set by constructor
         public BooleanOption ShowIntroScreenAtStartup;
@@ -76,8 +75,8 @@ namespace Basketball_Scoreboard_Standard
         public BooleanOption KeepSoundCardActive;
         public BooleanOption VideosEnabled;
         public VideoPlayerOption VideoPlayer;
-        public MD.OptionsModular.NoticeLoggerOption NoticeLogger;
-        public MD.OptionsModular.DataOutputOption DataOutput;
+        public GALRARIX.OptionsModular.NoticeLoggerOption NoticeLogger;
+        public GALRARIX.OptionsModular.DataOutputOption DataOutput;
         public ScoreBannerOption ScoreBanner;
         public BooleanOption ShowScoreBanner;
 
@@ -181,9 +180,9 @@ namespace Basketball_Scoreboard_Standard
             DigitType = new DigitTypeOption(LEDTypeEnum.Segments);
             // Sound paths are absolute and built from the application folder at construction time.
             // If the program folder moves, these defaults point elsewhere.
-            SoundBuzzer = new SoundOption(My.MyProject.Application.Info.DirectoryPath + @"\BuzzerLoop.wav");
-            SoundEndOfPeriod = new SoundOption(My.MyProject.Application.Info.DirectoryPath + @"\Buzzer.wav");
-            SoundEndOfTimeout = new SoundOption(My.MyProject.Application.Info.DirectoryPath + @"\Horn.wav");
+            SoundBuzzer = new SoundOption(System.IO.Path.Combine(My.MyProject.Application.Info.DirectoryPath, "BuzzerLoop.wav"));
+            SoundEndOfPeriod = new SoundOption(System.IO.Path.Combine(My.MyProject.Application.Info.DirectoryPath, "Buzzer.wav"));
+            SoundEndOfTimeout = new SoundOption(System.IO.Path.Combine(My.MyProject.Application.Info.DirectoryPath, "Horn.wav"));
             // By default the top display shows the message "SCOREBOARD TITLE".
             TopDisplayContent = new ContentDisplayOption(ContentDisplayOption.ContentItemEnum.Message, "SCOREBOARD TITLE", "");
             // Each team is a nested options object with its own name and logo. The defaults are
@@ -200,7 +199,7 @@ namespace Basketball_Scoreboard_Standard
             // Shares KeyGroup with the scoreboard keys, so video keys are kept within the same
             // group.
             VideoPlayer = new VideoPlayerOption(KeyGroup);
-            NoticeLogger = new MD.OptionsModular.NoticeLoggerOption();
+            NoticeLogger = new GALRARIX.OptionsModular.NoticeLoggerOption();
             // Data output is off by default.
             DataOutput = new DataOutputOption(false);
             ScoreBanner = new ScoreBannerOption();

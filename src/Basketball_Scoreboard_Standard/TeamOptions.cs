@@ -1,11 +1,11 @@
-using MD.OptionsModular;
+using GALRARIX.OptionsModular;
 
 namespace Basketball_Scoreboard_Standard
 {
     /// <summary>
     /// Per-team settings, made up of a display name and a logo.
     /// </summary>
-    class TeamOptions : MD.OptionsModular.BaseOptionObject
+    class TeamOptions : GALRARIX.OptionsModular.BaseOptionObject
     {
         public StringOption Name;
         public PictureOption Logo;
