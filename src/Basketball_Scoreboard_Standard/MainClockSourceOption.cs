@@ -1,6 +1,6 @@
 using GALRARIX.StringComponents;
 using GALRARIX.TimeComponents;
-using GALRARIX.TimeComponents.Clock;
+using static GALRARIX.TimeComponents.Clock;
 
 namespace Basketball_Scoreboard_Standard
 {
