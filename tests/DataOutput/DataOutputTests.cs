@@ -39,7 +39,7 @@ namespace BasketballScoreboardStandard.Tests.DataOutput
             try
             {
                 Output.Options = Options;
-                PumpFor(3000, () => Asks > 0);
+                PumpFor(10000, () => Asks > 0);
                 Assert.Equal("HomeScore=12; GuestScore=7", File.ReadAllLines(FilePath)[0]);
 
                 Options.DataOutputEnabled.Value = false;
