@@ -260,6 +260,14 @@ namespace Basketball_Scoreboard_Standard
         }
 
         /// <summary>
+        /// Asks the user a yes/no question for the screens, through the scoreboard's own prompt.
+        /// </summary>
+        internal bool AskUser(string Question)
+        {
+            return AskYesNo(Question);
+        }
+
+        /// <summary>
         /// Standalone, each file option's local path is its own value.
         /// </summary>
         private void PopulateLocalFilePathsForOptions(ScoreboardOptions TheOptions)

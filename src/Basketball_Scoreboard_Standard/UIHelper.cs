@@ -136,10 +136,7 @@ namespace Basketball_Scoreboard_Standard
             }
             else if (IsKey(TheKey, o.KeyPeriodClockReset))
             {
-                if (Confirm(Scoreboard, o.ConfirmPeriodTimeReset.Value, owner, "Reset the period time?"))
-                {
-                    Scoreboard.PeriodTimeReset();
-                }
+                PeriodTimeResetWithConfirm(Scoreboard);
             }
             else if (IsKey(TheKey, o.KeyTimeout1))
             {
@@ -183,10 +180,7 @@ namespace Basketball_Scoreboard_Standard
             }
             else if (IsKey(TheKey, o.KeyNewGame))
             {
-                if (Confirm(Scoreboard, o.ConfirmNewGame.Value, owner, "Start a new game?"))
-                {
-                    Scoreboard.NewGame();
-                }
+                NewGameWithConfirm(Scoreboard);
             }
             else if (IsKey(TheKey, o.KeyShowScoreboard))
             {
@@ -285,13 +279,38 @@ namespace Basketball_Scoreboard_Standard
             return true;
         }
 
-        private static bool Confirm(BasketballScoreboardStandard Scoreboard, bool Ask, IWin32Window owner, string Question)
+        /// <summary>
+        /// Asks first when the options say so.
+        /// </summary>
+        internal static void PeriodTimeResetWithConfirm(BasketballScoreboardStandard Scoreboard)
         {
-            if (Ask == false)
+            if (Scoreboard.Options.ConfirmPeriodTimeReset.Value == false || Scoreboard.AskUser("Reset the period time?"))
             {
-                return true;
+                Scoreboard.PeriodTimeReset();
             }
-            return Scoreboard.AskYesNo(owner, Question);
+        }
+
+        internal static void NewGameWithConfirm(BasketballScoreboardStandard Scoreboard)
+        {
+            if (Scoreboard.Options.ConfirmNewGame.Value == false || Scoreboard.AskUser("Start a new game?"))
+            {
+                Scoreboard.NewGame();
+            }
+        }
+
+        /// <summary>
+        /// Plays the video queue of that name, if there is one.
+        /// </summary>
+        internal static void TriggerVideoQueue(BasketballScoreboardStandard Scoreboard, string QueueName)
+        {
+            foreach (GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue ThisQueue in Scoreboard.Options.VideoPlayer.VideoQueues)
+            {
+                if (ThisQueue.Name.Value == QueueName)
+                {
+                    Scoreboard.VideoPlayerController.TriggerQueue(ThisQueue);
+                    return;
+                }
+            }
         }
     }
 }
