@@ -1,12 +1,13 @@
 using System.Drawing;
 using System.Windows.Forms;
 using GALRARIX.Common;
+using GALRARIX.NetworkScoreboard;
 
 namespace GALRARIX.Scoreboard
 {
     /// <summary>
-    /// The base of the scoreboard's screens. Placing the window from its profile screen comes
-    /// with the screen profile (BaseNetworkScoreboard) and must also set CodeResizing around it.
+    /// The base of the scoreboard's screens. A screen opened from the profile (BaseNetworkScoreboard)
+    /// takes its window state from its profile screen and keeps it there when it closes.
     /// </summary>
     public class BaseScoreboardForm : Form
     {
@@ -33,6 +34,8 @@ namespace GALRARIX.Scoreboard
         /// True while the scoreboard closes the form itself, so no confirmation is asked.
         /// </summary>
         public bool IsClosing { get; internal set; }
+
+        internal ProfileScreen ProfileScreen { get; set; }
 
         public FormWrapper FormWrapper
         {
@@ -79,6 +82,7 @@ namespace GALRARIX.Scoreboard
                     return;
                 }
 
+                bool WasCodeResizing = CodeResizing;
                 CodeResizing = true;
                 try
                 {
@@ -102,7 +106,7 @@ namespace GALRARIX.Scoreboard
                 }
                 finally
                 {
-                    CodeResizing = false;
+                    CodeResizing = WasCodeResizing;
                 }
             }
         }
@@ -110,6 +114,68 @@ namespace GALRARIX.Scoreboard
         public void ToggleFullScreen()
         {
             FullScreen = !FullScreen;
+        }
+
+        /// <summary>
+        /// Before the form is shown: the kept bounds (when UseBounds and some are kept), then
+        /// maximized, then full screen.
+        /// </summary>
+        internal void ApplyProfileScreen(bool UseBounds)
+        {
+            CodeResizing = true;
+            try
+            {
+                Rectangle TheBounds = ProfileScreen.CurrentBounds;
+                if (UseBounds && TheBounds.Width > 0 && TheBounds.Height > 0)
+                {
+                    StartPosition = FormStartPosition.Manual;
+                    Bounds = TheBounds;
+                }
+
+                if (ProfileScreen.IsMaximized.Value)
+                {
+                    WindowState = FormWindowState.Maximized;
+                }
+
+                if (ProfileScreen.IsFullScreen.Value)
+                {
+                    StartPosition = FormStartPosition.Manual;
+                    FullScreen = true;
+                }
+            }
+            finally
+            {
+                CodeResizing = false;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the window's normal bounds, whether it is maximized, and full screen.
+        /// </summary>
+        internal void StoreProfileScreen()
+        {
+            if (ProfileScreen == null)
+            {
+                return;
+            }
+
+            FormWindowState NormalWindowState = m_FullScreen ? m_NormalWindowState : WindowState;
+            ProfileScreen.IsFullScreen.Value = m_FullScreen;
+            ProfileScreen.IsMaximized.Value = NormalWindowState == FormWindowState.Maximized;
+            if (m_FullScreen)
+            {
+                ProfileScreen.CurrentBounds = m_NormalBounds;
+            }
+            else
+            {
+                ProfileScreen.CurrentBounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
+            }
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            StoreProfileScreen();
+            base.OnFormClosed(e);
         }
     }
 }

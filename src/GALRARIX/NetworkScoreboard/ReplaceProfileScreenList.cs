@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace GALRARIX.NetworkScoreboard
+{
+    public class ReplaceProfileScreenList : List<ReplaceProfileScreen>
+    {
+    }
+}
