@@ -1,0 +1,141 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using GALRARIX.LED;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.PowerPacks;
+
+namespace GALRARIX.Common
+{
+    public static class CommonFunctions
+    {
+        // Whether TheCollection holds TheObject itself (a Collection's Contains only looks at keys).
+        internal static bool CollectionHoldsObject(Collection TheCollection, object TheObject)
+        {
+            if (TheCollection != null)
+            {
+                foreach (object Item in TheCollection)
+                {
+                    if (ReferenceEquals(Item, TheObject))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        // Sets the property PropertyName to Value on every control below Container that is a
+        // ControlType, skipping ExcludedControls and the controls inside them.
+        public static void SetProperty(ref Control Container, ref Type ControlType, ref string PropertyName, ref object Value, ref Collection ExcludedControls)
+        {
+            foreach (Control Child in Container.Controls)
+            {
+                if (CollectionHoldsObject(ExcludedControls, Child))
+                {
+                    continue;
+                }
+                if (ControlType.IsInstanceOfType(Child))
+                {
+                    Child.GetType().GetProperty(PropertyName).SetValue(Child, Value, null);
+                }
+                Control Inner = Child;
+                SetProperty(ref Inner, ref ControlType, ref PropertyName, ref Value, ref ExcludedControls);
+            }
+        }
+
+        // Sets the digit type of every LED display below Container, skipping ExcludedControls and
+        // the controls inside them.
+        public static void SetDigitType(Control Container, LEDTypeEnum DigitType, ref Collection ExcludedControls)
+        {
+            foreach (Control Child in Container.Controls)
+            {
+                if (CollectionHoldsObject(ExcludedControls, Child))
+                {
+                    continue;
+                }
+                LEDBase TheLED = Child as LEDBase;
+                if (TheLED != null)
+                {
+                    TheLED.DigitType = DigitType;
+                }
+                SetDigitType(Child, DigitType, ref ExcludedControls);
+            }
+        }
+
+        // Adds Handler to the PreviewKeyDown of Container, every control below it and every shape
+        // in a ShapeContainer, except instances of ExcludedTypes. ExcludedControls and the
+        // controls inside them are skipped.
+        public static void AddPreviewKeyDownHandlerToContainerAndChildren(PreviewKeyDownEventHandler Handler, Control Container, Type[] ExcludedTypes, Collection ExcludedControls)
+        {
+            if (!IsOfExcludedType(Container, ExcludedTypes))
+            {
+                Container.PreviewKeyDown += Handler;
+            }
+            ShapeContainer Shapes = Container as ShapeContainer;
+            if (Shapes != null)
+            {
+                foreach (Shape TheShape in Shapes.Shapes)
+                {
+                    if (!IsOfExcludedType(TheShape, ExcludedTypes))
+                    {
+                        TheShape.PreviewKeyDown += Handler;
+                    }
+                }
+            }
+            foreach (Control Child in Container.Controls)
+            {
+                if (!CollectionHoldsObject(ExcludedControls, Child))
+                {
+                    AddPreviewKeyDownHandlerToContainerAndChildren(Handler, Child, ExcludedTypes, ExcludedControls);
+                }
+            }
+        }
+
+        private static bool IsOfExcludedType(object TheObject, Type[] ExcludedTypes)
+        {
+            if (ExcludedTypes != null)
+            {
+                foreach (Type ExcludedType in ExcludedTypes)
+                {
+                    if (ExcludedType.IsInstanceOfType(TheObject))
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        // Scales the shapes of Container by Factor (a ShapeContainer does not scale its shapes
+        // when it is scaled itself); Specified says which of the bounds are scaled.
+        public static void ScaleShapes(ref ShapeContainer Container, SizeF Factor, BoundsSpecified Specified)
+        {
+            if (Container == null)
+            {
+                return;
+            }
+            float FactorX = (Specified & BoundsSpecified.X) != 0 ? Factor.Width : 1f;
+            float FactorY = (Specified & BoundsSpecified.Y) != 0 ? Factor.Height : 1f;
+            float FactorWidth = (Specified & BoundsSpecified.Width) != 0 ? Factor.Width : 1f;
+            float FactorHeight = (Specified & BoundsSpecified.Height) != 0 ? Factor.Height : 1f;
+            foreach (Shape TheShape in Container.Shapes)
+            {
+                SimpleShape Simple = TheShape as SimpleShape;
+                LineShape Line = TheShape as LineShape;
+                if (Simple != null)
+                {
+                    Simple.Location = new Point((int)Math.Round(Simple.Left * FactorX), (int)Math.Round(Simple.Top * FactorY));
+                    Simple.Size = new Size((int)Math.Round(Simple.Width * FactorWidth), (int)Math.Round(Simple.Height * FactorHeight));
+                }
+                else if (Line != null)
+                {
+                    Line.X1 = (int)Math.Round(Line.X1 * FactorX);
+                    Line.X2 = (int)Math.Round(Line.X2 * FactorX);
+                    Line.Y1 = (int)Math.Round(Line.Y1 * FactorY);
+                    Line.Y2 = (int)Math.Round(Line.Y2 * FactorY);
+                }
+            }
+        }
+    }
+}
