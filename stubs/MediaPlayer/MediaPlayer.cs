@@ -41,8 +41,8 @@ namespace GALRARIX.Common
             set
             {
                 Stop();
-                m_URL = value ?? "";
-                if (m_URL.Length > 0)
+                m_URL = value;
+                if (!string.IsNullOrEmpty(m_URL))
                 {
                     Play();
                 }

@@ -19,7 +19,7 @@ namespace GALRARIX.Common
         public PanelStackPanel[] Panels
         {
             get { return m_oPanels; }
-            set { m_oPanels = value ?? new PanelStackPanel[0]; ShowCurrentPanel(); }
+            set { m_oPanels = value; ShowCurrentPanel(); }
         }
 
         private void ShowCurrentPanel()

@@ -27,7 +27,7 @@ namespace GALRARIX.LED
         public long[] Parts
         {
             get { return m_Parts; }
-            set { m_Parts = value ?? new long[0]; Invalidate(); }
+            set { m_Parts = value; Invalidate(); }
         }
 
         public int PaddingSeparator
