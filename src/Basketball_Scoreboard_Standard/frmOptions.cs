@@ -4,10 +4,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using MD.HttpRemote;
+using GALRARIX.HttpRemote2;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using MyProject = Basketball_Scoreboard_Standard.My.MyProject;
 
 namespace Basketball_Scoreboard_Standard
 {
@@ -35,43 +34,43 @@ namespace Basketball_Scoreboard_Standard
 		private TabPage _TabPage5;
 
 		[AccessedThroughProperty("ksStartStopClock")]
-		private MD.Options.KeySelect _ksStartStopClock;
+		private GALRARIX.Options.KeySelect _ksStartStopClock;
 
 		[AccessedThroughProperty("Label1")]
 		private Label _Label1;
 
 		[AccessedThroughProperty("ksBuzzer")]
-		private MD.Options.KeySelect _ksBuzzer;
+		private GALRARIX.Options.KeySelect _ksBuzzer;
 
 		[AccessedThroughProperty("ksGameClockSwitch")]
-		private MD.Options.KeySelect _ksGameClockSwitch;
+		private GALRARIX.Options.KeySelect _ksGameClockSwitch;
 
 		[AccessedThroughProperty("ksResetClock")]
-		private MD.Options.KeySelect _ksResetClock;
+		private GALRARIX.Options.KeySelect _ksResetClock;
 
 		[AccessedThroughProperty("ksVisitorScorePlus3")]
-		private MD.Options.KeySelect _ksVisitorScorePlus3;
+		private GALRARIX.Options.KeySelect _ksVisitorScorePlus3;
 
 		[AccessedThroughProperty("ksVisitorScorePlus2")]
-		private MD.Options.KeySelect _ksVisitorScorePlus2;
+		private GALRARIX.Options.KeySelect _ksVisitorScorePlus2;
 
 		[AccessedThroughProperty("ksVisitorScorePlus1")]
-		private MD.Options.KeySelect _ksVisitorScorePlus1;
+		private GALRARIX.Options.KeySelect _ksVisitorScorePlus1;
 
 		[AccessedThroughProperty("ksHomeScorePlus3")]
-		private MD.Options.KeySelect _ksHomeScorePlus3;
+		private GALRARIX.Options.KeySelect _ksHomeScorePlus3;
 
 		[AccessedThroughProperty("ksHomeScorePlus2")]
-		private MD.Options.KeySelect _ksHomeScorePlus2;
+		private GALRARIX.Options.KeySelect _ksHomeScorePlus2;
 
 		[AccessedThroughProperty("ksNewGame")]
-		private MD.Options.KeySelect _ksNewGame;
+		private GALRARIX.Options.KeySelect _ksNewGame;
 
 		[AccessedThroughProperty("ksPeriodPlus1")]
-		private MD.Options.KeySelect _ksPeriodPlus1;
+		private GALRARIX.Options.KeySelect _ksPeriodPlus1;
 
 		[AccessedThroughProperty("ksHomeScorePlus1")]
-		private MD.Options.KeySelect _ksHomeScorePlus1;
+		private GALRARIX.Options.KeySelect _ksHomeScorePlus1;
 
 		[AccessedThroughProperty("btnResetKeys")]
 		private Button _btnResetKeys;
@@ -83,25 +82,25 @@ namespace Basketball_Scoreboard_Standard
 		private Button _btnCancel;
 
 		[AccessedThroughProperty("csPeriodTime")]
-		private MD.Options.ColorSelect _csPeriodTime;
+		private GALRARIX.Options.ColorSelect _csPeriodTime;
 
 		[AccessedThroughProperty("csPossLights")]
-		private MD.Options.ColorSelect _csPossLights;
+		private GALRARIX.Options.ColorSelect _csPossLights;
 
 		[AccessedThroughProperty("csText")]
-		private MD.Options.ColorSelect _csText;
+		private GALRARIX.Options.ColorSelect _csText;
 
 		[AccessedThroughProperty("csBonusLights")]
-		private MD.Options.ColorSelect _csBonusLights;
+		private GALRARIX.Options.ColorSelect _csBonusLights;
 
 		[AccessedThroughProperty("csScores")]
-		private MD.Options.ColorSelect _csScores;
+		private GALRARIX.Options.ColorSelect _csScores;
 
 		[AccessedThroughProperty("csPeriod")]
-		private MD.Options.ColorSelect _csPeriod;
+		private GALRARIX.Options.ColorSelect _csPeriod;
 
 		[AccessedThroughProperty("csNumberBackground")]
-		private MD.Options.ColorSelect _csNumberBackground;
+		private GALRARIX.Options.ColorSelect _csNumberBackground;
 
 		[AccessedThroughProperty("Label2")]
 		private Label _Label2;
@@ -110,43 +109,43 @@ namespace Basketball_Scoreboard_Standard
 		private NumericUpDown _udSelectedThickness;
 
 		[AccessedThroughProperty("csSelectedElement")]
-		private MD.Options.ColorSelect _csSelectedElement;
+		private GALRARIX.Options.ColorSelect _csSelectedElement;
 
 		[AccessedThroughProperty("csFormBackground")]
-		private MD.Options.ColorSelect _csFormBackground;
+		private GALRARIX.Options.ColorSelect _csFormBackground;
 
 		[AccessedThroughProperty("btnResetColors")]
 		private Button _btnResetColors;
 
 		[AccessedThroughProperty("tsTeamNameVisitor")]
-		private MD.Options.TextSelect _tsTeamNameVisitor;
+		private GALRARIX.Options.TextSelect _tsTeamNameVisitor;
 
 		[AccessedThroughProperty("tsTeamNameHome")]
-		private MD.Options.TextSelect _tsTeamNameHome;
+		private GALRARIX.Options.TextSelect _tsTeamNameHome;
 
 		[AccessedThroughProperty("tsTitle")]
-		private MD.Options.TextSelect _tsTitle;
+		private GALRARIX.Options.TextSelect _tsTitle;
 
 		[AccessedThroughProperty("tsPeriodHalf")]
-		private MD.Options.TextSelect _tsPeriodHalf;
+		private GALRARIX.Options.TextSelect _tsPeriodHalf;
 
 		[AccessedThroughProperty("psTeamLogoVisitor")]
-		private MD.Options.PictureSelect _psTeamLogoVisitor;
+		private GALRARIX.Options.PictureSelect _psTeamLogoVisitor;
 
 		[AccessedThroughProperty("psTeamLogoHome")]
-		private MD.Options.PictureSelect _psTeamLogoHome;
+		private GALRARIX.Options.PictureSelect _psTeamLogoHome;
 
 		[AccessedThroughProperty("ssEndOfPeriod")]
-		private MD.Options.SoundSelect _ssEndOfPeriod;
+		private GALRARIX.Options.SoundSelect _ssEndOfPeriod;
 
 		[AccessedThroughProperty("ssBuzzer")]
-		private MD.Options.SoundSelect _ssBuzzer;
+		private GALRARIX.Options.SoundSelect _ssBuzzer;
 
 		[AccessedThroughProperty("chkShowControlScreen")]
 		private CheckBox _chkShowControlScreen;
 
 		[AccessedThroughProperty("dsDigitType")]
-		private MD.Options.DigitTypeSelect _dsDigitType;
+		private GALRARIX.Options.DigitTypeSelect _dsDigitType;
 
 		[AccessedThroughProperty("Label4")]
 		private Label _Label4;
@@ -155,10 +154,10 @@ namespace Basketball_Scoreboard_Standard
 		private Label _Label3;
 
 		[AccessedThroughProperty("tsPeriodLength")]
-		private MD.Options.TimeSelect _tsPeriodLength;
+		private GALRARIX.Options.TimeSelect _tsPeriodLength;
 
 		[AccessedThroughProperty("ksNoPoss")]
-		private MD.Options.KeySelect _ksNoPoss;
+		private GALRARIX.Options.KeySelect _ksNoPoss;
 
 		[AccessedThroughProperty("TabPage6")]
 		private TabPage _TabPage6;
@@ -179,46 +178,46 @@ namespace Basketball_Scoreboard_Standard
 		private PrintDialog _PrintDialog1;
 
 		[AccessedThroughProperty("cdsPeriodDirection")]
-		private MD.Options.ClockDirectionSelect _cdsPeriodDirection;
+		private GALRARIX.Options.ClockDirectionSelect _cdsPeriodDirection;
 
 		[AccessedThroughProperty("tsTimeOutLength")]
-		private MD.Options.TimeSelect _tsTimeOutLength;
+		private GALRARIX.Options.TimeSelect _tsTimeOutLength;
 
 		[AccessedThroughProperty("ssEndOfTimeout")]
-		private MD.Options.SoundSelect _ssEndOfTimeout;
+		private GALRARIX.Options.SoundSelect _ssEndOfTimeout;
 
 		[AccessedThroughProperty("ksTimeOut")]
-		private MD.Options.KeySelect _ksTimeOut;
+		private GALRARIX.Options.KeySelect _ksTimeOut;
 
 		[AccessedThroughProperty("TabPage7")]
 		private TabPage _TabPage7;
 
 		[AccessedThroughProperty("tsPossession")]
-		private MD.Options.TextSelect _tsPossession;
+		private GALRARIX.Options.TextSelect _tsPossession;
 
 		[AccessedThroughProperty("tsBonus")]
-		private MD.Options.TextSelect _tsBonus;
+		private GALRARIX.Options.TextSelect _tsBonus;
 
 		[AccessedThroughProperty("btnResetAllText")]
 		private Button _btnResetAllText;
 
 		[AccessedThroughProperty("ksTimeOut2")]
-		private MD.Options.KeySelect _ksTimeOut2;
+		private GALRARIX.Options.KeySelect _ksTimeOut2;
 
 		[AccessedThroughProperty("tsTimeOut2Length")]
-		private MD.Options.TimeSelect _tsTimeOut2Length;
+		private GALRARIX.Options.TimeSelect _tsTimeOut2Length;
 
 		[AccessedThroughProperty("ksVideo3")]
-		private MD.Options.KeySelect _ksVideo3;
+		private GALRARIX.Options.KeySelect _ksVideo3;
 
 		[AccessedThroughProperty("ksVideo2")]
-		private MD.Options.KeySelect _ksVideo2;
+		private GALRARIX.Options.KeySelect _ksVideo2;
 
 		[AccessedThroughProperty("ksShowScoreboard")]
-		private MD.Options.KeySelect _ksShowScoreboard;
+		private GALRARIX.Options.KeySelect _ksShowScoreboard;
 
 		[AccessedThroughProperty("ksVideo1")]
-		private MD.Options.KeySelect _ksVideo1;
+		private GALRARIX.Options.KeySelect _ksVideo1;
 
 		[AccessedThroughProperty("Label11")]
 		private Label _Label11;
@@ -227,33 +226,56 @@ namespace Basketball_Scoreboard_Standard
 		private Label _Label10;
 
 		[AccessedThroughProperty("msVideo3")]
-		private MD.Options.MediaSelect _msVideo3;
+		private GALRARIX.Options.MediaSelect _msVideo3;
 
 		[AccessedThroughProperty("msVideo2")]
-		private MD.Options.MediaSelect _msVideo2;
+		private GALRARIX.Options.MediaSelect _msVideo2;
 
 		[AccessedThroughProperty("msVideo1")]
-		private MD.Options.MediaSelect _msVideo1;
+		private GALRARIX.Options.MediaSelect _msVideo1;
 
 		/// <summary>
-		/// This is the working copy that every change handler writes to. It is copied into
-		/// modScoreboard.SBOptions only when the dialog closes with OK, so Cancel discards every
-		/// edit made through it.
+		/// The tabs, in the order they are shown.
 		/// </summary>
-		private MD.Options.OptionStore PageOptionStore;
+		public enum OptionsTabEnum
+		{
+			None,
+			Keys,
+			Colors,
+			Teams,
+			Media,
+			Text,
+			Other,
+			WebRemote
+		}
 
-		private MD.Options.KeyTransfer KeyT;
+		private Action m_oApplyCallback;
 
-		private MD.Options.ColorTransfer ColorT;
-
-		private MD.Options.MediaTransfer MediaT;
+		private Action m_oClosedCallback;
 
 		/// <summary>
-		/// Stays true from construction until the last line of frmOptions_Load. While true,
-		/// VideoMediaChanging skips the licence check, so saved videos can be loaded into the
-		/// controls.
+		/// Stays true from construction until the last line of frmOptions_Load, and while a reset
+		/// puts the options back into the controls. While true, the change handlers write nothing
+		/// back into Options and VideoMediaChanging skips the licence check, so saved videos can
+		/// be loaded into the controls.
 		/// </summary>
 		private bool m_Loading;
+
+		/// <summary>
+		/// This is the working copy that every change handler writes to: the caller's copy of the
+		/// scoreboard's options. The caller applies it only when the dialog closes with OK, so
+		/// Cancel discards every edit made through it.
+		/// </summary>
+		public ScoreboardOptions Options { get; set; }
+
+		/// <summary>
+		/// Carried for the caller, which reads it back when it applies the options.
+		/// </summary>
+		public NonSavedOptions NonSavedOptions { get; set; }
+
+		public BasketballScoreboardStandard Scoreboard { get; set; }
+
+		public GALRARIX.ScoreBanner.ScoreBannerConfig ScoreBannerConfig { get; set; }
 
 		internal virtual TabControl TabControl1
 		{
@@ -345,7 +367,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksStartStopClock
+		internal virtual GALRARIX.Options.KeySelect ksStartStopClock
 		{
 			get
 			{
@@ -371,7 +393,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksBuzzer
+		internal virtual GALRARIX.Options.KeySelect ksBuzzer
 		{
 			get
 			{
@@ -384,7 +406,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksGameClockSwitch
+		internal virtual GALRARIX.Options.KeySelect ksGameClockSwitch
 		{
 			get
 			{
@@ -397,7 +419,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksResetClock
+		internal virtual GALRARIX.Options.KeySelect ksResetClock
 		{
 			get
 			{
@@ -410,7 +432,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksVisitorScorePlus3
+		internal virtual GALRARIX.Options.KeySelect ksVisitorScorePlus3
 		{
 			get
 			{
@@ -423,7 +445,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksVisitorScorePlus2
+		internal virtual GALRARIX.Options.KeySelect ksVisitorScorePlus2
 		{
 			get
 			{
@@ -436,7 +458,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksVisitorScorePlus1
+		internal virtual GALRARIX.Options.KeySelect ksVisitorScorePlus1
 		{
 			get
 			{
@@ -449,7 +471,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksHomeScorePlus3
+		internal virtual GALRARIX.Options.KeySelect ksHomeScorePlus3
 		{
 			get
 			{
@@ -462,7 +484,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksHomeScorePlus2
+		internal virtual GALRARIX.Options.KeySelect ksHomeScorePlus2
 		{
 			get
 			{
@@ -475,7 +497,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksNewGame
+		internal virtual GALRARIX.Options.KeySelect ksNewGame
 		{
 			get
 			{
@@ -488,7 +510,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksPeriodPlus1
+		internal virtual GALRARIX.Options.KeySelect ksPeriodPlus1
 		{
 			get
 			{
@@ -501,7 +523,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksHomeScorePlus1
+		internal virtual GALRARIX.Options.KeySelect ksHomeScorePlus1
 		{
 			get
 			{
@@ -580,7 +602,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csPeriodTime
+		internal virtual GALRARIX.Options.ColorSelect csPeriodTime
 		{
 			get
 			{
@@ -593,7 +615,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csPossLights
+		internal virtual GALRARIX.Options.ColorSelect csPossLights
 		{
 			get
 			{
@@ -606,7 +628,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csText
+		internal virtual GALRARIX.Options.ColorSelect csText
 		{
 			get
 			{
@@ -619,7 +641,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csBonusLights
+		internal virtual GALRARIX.Options.ColorSelect csBonusLights
 		{
 			get
 			{
@@ -632,7 +654,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csScores
+		internal virtual GALRARIX.Options.ColorSelect csScores
 		{
 			get
 			{
@@ -645,7 +667,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csPeriod
+		internal virtual GALRARIX.Options.ColorSelect csPeriod
 		{
 			get
 			{
@@ -658,7 +680,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csNumberBackground
+		internal virtual GALRARIX.Options.ColorSelect csNumberBackground
 		{
 			get
 			{
@@ -706,7 +728,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csSelectedElement
+		internal virtual GALRARIX.Options.ColorSelect csSelectedElement
 		{
 			get
 			{
@@ -719,7 +741,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ColorSelect csFormBackground
+		internal virtual GALRARIX.Options.ColorSelect csFormBackground
 		{
 			get
 			{
@@ -754,7 +776,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TextSelect tsTeamNameVisitor
+		internal virtual GALRARIX.Options.TextSelect tsTeamNameVisitor
 		{
 			get
 			{
@@ -763,7 +785,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TextSelect.TextChangedEventHandler value2 = tsTeamNameVisitor_TextChanged;
+				GALRARIX.Options.TextSelect.TextChangedEventHandler value2 = tsTeamNameVisitor_TextChanged;
 				if (_tsTeamNameVisitor != null)
 				{
 					_tsTeamNameVisitor.TextChanged -= value2;
@@ -776,7 +798,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TextSelect tsTeamNameHome
+		internal virtual GALRARIX.Options.TextSelect tsTeamNameHome
 		{
 			get
 			{
@@ -785,7 +807,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TextSelect.TextChangedEventHandler value2 = tsTeamNameHome_TextChanged;
+				GALRARIX.Options.TextSelect.TextChangedEventHandler value2 = tsTeamNameHome_TextChanged;
 				if (_tsTeamNameHome != null)
 				{
 					_tsTeamNameHome.TextChanged -= value2;
@@ -798,7 +820,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TextSelect tsTitle
+		internal virtual GALRARIX.Options.TextSelect tsTitle
 		{
 			get
 			{
@@ -807,7 +829,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TextSelect.TextChangedEventHandler value2 = tsTitle_TextChanged;
+				GALRARIX.Options.TextSelect.TextChangedEventHandler value2 = tsTitle_TextChanged;
 				EventHandler value3 = TextSelect4_Load;
 				if (_tsTitle != null)
 				{
@@ -823,7 +845,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TextSelect tsPeriodHalf
+		internal virtual GALRARIX.Options.TextSelect tsPeriodHalf
 		{
 			get
 			{
@@ -832,7 +854,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TextSelect.TextChangedEventHandler value2 = tsPeriodHalf_TextChanged;
+				GALRARIX.Options.TextSelect.TextChangedEventHandler value2 = tsPeriodHalf_TextChanged;
 				if (_tsPeriodHalf != null)
 				{
 					_tsPeriodHalf.TextChanged -= value2;
@@ -845,7 +867,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.PictureSelect psTeamLogoVisitor
+		internal virtual GALRARIX.Options.PictureSelect psTeamLogoVisitor
 		{
 			get
 			{
@@ -854,7 +876,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.PictureSelect.PictureChangedEventHandler value2 = psTeamLogoVisitor_PictureChanged;
+				GALRARIX.Options.PictureSelect.PictureChangedEventHandler value2 = psTeamLogoVisitor_PictureChanged;
 				if (_psTeamLogoVisitor != null)
 				{
 					_psTeamLogoVisitor.PictureChanged -= value2;
@@ -867,7 +889,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.PictureSelect psTeamLogoHome
+		internal virtual GALRARIX.Options.PictureSelect psTeamLogoHome
 		{
 			get
 			{
@@ -876,7 +898,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.PictureSelect.PictureChangedEventHandler value2 = psTeamLogoHome_PictureChanged;
+				GALRARIX.Options.PictureSelect.PictureChangedEventHandler value2 = psTeamLogoHome_PictureChanged;
 				if (_psTeamLogoHome != null)
 				{
 					_psTeamLogoHome.PictureChanged -= value2;
@@ -889,7 +911,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.SoundSelect ssEndOfPeriod
+		internal virtual GALRARIX.Options.SoundSelect ssEndOfPeriod
 		{
 			get
 			{
@@ -898,8 +920,8 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.SoundSelect.DefaultClickedEventHandler value2 = ssEndOfPeriod_DefaultClicked;
-				MD.Options.SoundSelect.SoundChangedEventHandler value3 = ssEndOfPeriod_SoundChanged;
+				GALRARIX.Options.SoundSelect.DefaultClickedEventHandler value2 = ssEndOfPeriod_DefaultClicked;
+				GALRARIX.Options.SoundSelect.SoundChangedEventHandler value3 = ssEndOfPeriod_SoundChanged;
 				if (_ssEndOfPeriod != null)
 				{
 					_ssEndOfPeriod.DefaultClicked -= value2;
@@ -914,7 +936,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.SoundSelect ssBuzzer
+		internal virtual GALRARIX.Options.SoundSelect ssBuzzer
 		{
 			get
 			{
@@ -923,8 +945,8 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.SoundSelect.DefaultClickedEventHandler value2 = ssBuzzer_DefaultClicked;
-				MD.Options.SoundSelect.SoundChangedEventHandler value3 = ssBuzzer_SoundChanged;
+				GALRARIX.Options.SoundSelect.DefaultClickedEventHandler value2 = ssBuzzer_DefaultClicked;
+				GALRARIX.Options.SoundSelect.SoundChangedEventHandler value3 = ssBuzzer_SoundChanged;
 				if (_ssBuzzer != null)
 				{
 					_ssBuzzer.DefaultClicked -= value2;
@@ -967,7 +989,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.DigitTypeSelect dsDigitType
+		internal virtual GALRARIX.Options.DigitTypeSelect dsDigitType
 		{
 			get
 			{
@@ -976,7 +998,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.DigitTypeSelect.DigitTypeChangedEventHandler value2 = dsDigitType_DigitTypeChanged;
+				GALRARIX.Options.DigitTypeSelect.DigitTypeChangedEventHandler value2 = dsDigitType_DigitTypeChanged;
 				if (_dsDigitType != null)
 				{
 					_dsDigitType.DigitTypeChanged -= value2;
@@ -1015,7 +1037,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TimeSelect tsPeriodLength
+		internal virtual GALRARIX.Options.TimeSelect tsPeriodLength
 		{
 			get
 			{
@@ -1024,7 +1046,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TimeSelect.TimeChangedEventHandler value2 = tsPeriodLength_TimeChanged;
+				GALRARIX.Options.TimeSelect.TimeChangedEventHandler value2 = tsPeriodLength_TimeChanged;
 				if (_tsPeriodLength != null)
 				{
 					_tsPeriodLength.TimeChanged -= value2;
@@ -1037,7 +1059,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksNoPoss
+		internal virtual GALRARIX.Options.KeySelect ksNoPoss
 		{
 			get
 			{
@@ -1158,7 +1180,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.ClockDirectionSelect cdsPeriodDirection
+		internal virtual GALRARIX.Options.ClockDirectionSelect cdsPeriodDirection
 		{
 			get
 			{
@@ -1167,7 +1189,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.ClockDirectionSelect.ClockDirectionChangedEventHandler value2 = cdsPeriodDirection_ClockDirectionChanged;
+				GALRARIX.Options.ClockDirectionSelect.ClockDirectionChangedEventHandler value2 = cdsPeriodDirection_ClockDirectionChanged;
 				if (_cdsPeriodDirection != null)
 				{
 					_cdsPeriodDirection.ClockDirectionChanged -= value2;
@@ -1180,7 +1202,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TimeSelect tsTimeOutLength
+		internal virtual GALRARIX.Options.TimeSelect tsTimeOutLength
 		{
 			get
 			{
@@ -1189,7 +1211,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TimeSelect.TimeChangedEventHandler value2 = tsTimeOutLength_TimeChanged;
+				GALRARIX.Options.TimeSelect.TimeChangedEventHandler value2 = tsTimeOutLength_TimeChanged;
 				if (_tsTimeOutLength != null)
 				{
 					_tsTimeOutLength.TimeChanged -= value2;
@@ -1202,7 +1224,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.SoundSelect ssEndOfTimeout
+		internal virtual GALRARIX.Options.SoundSelect ssEndOfTimeout
 		{
 			get
 			{
@@ -1211,8 +1233,8 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.SoundSelect.SoundChangedEventHandler value2 = ssEndOfTimeout_SoundChanged;
-				MD.Options.SoundSelect.DefaultClickedEventHandler value3 = ssEndOfTimeout_DefaultClicked;
+				GALRARIX.Options.SoundSelect.SoundChangedEventHandler value2 = ssEndOfTimeout_SoundChanged;
+				GALRARIX.Options.SoundSelect.DefaultClickedEventHandler value3 = ssEndOfTimeout_DefaultClicked;
 				if (_ssEndOfTimeout != null)
 				{
 					_ssEndOfTimeout.SoundChanged -= value2;
@@ -1227,7 +1249,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksTimeOut
+		internal virtual GALRARIX.Options.KeySelect ksTimeOut
 		{
 			get
 			{
@@ -1253,7 +1275,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TextSelect tsPossession
+		internal virtual GALRARIX.Options.TextSelect tsPossession
 		{
 			get
 			{
@@ -1262,7 +1284,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TextSelect.TextChangedEventHandler value2 = tsPossession_TextChanged;
+				GALRARIX.Options.TextSelect.TextChangedEventHandler value2 = tsPossession_TextChanged;
 				if (_tsPossession != null)
 				{
 					_tsPossession.TextChanged -= value2;
@@ -1275,7 +1297,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TextSelect tsBonus
+		internal virtual GALRARIX.Options.TextSelect tsBonus
 		{
 			get
 			{
@@ -1284,7 +1306,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TextSelect.TextChangedEventHandler value2 = tsBonus_TextChanged;
+				GALRARIX.Options.TextSelect.TextChangedEventHandler value2 = tsBonus_TextChanged;
 				if (_tsBonus != null)
 				{
 					_tsBonus.TextChanged -= value2;
@@ -1319,7 +1341,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksTimeOut2
+		internal virtual GALRARIX.Options.KeySelect ksTimeOut2
 		{
 			get
 			{
@@ -1332,7 +1354,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.TimeSelect tsTimeOut2Length
+		internal virtual GALRARIX.Options.TimeSelect tsTimeOut2Length
 		{
 			get
 			{
@@ -1341,7 +1363,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.TimeSelect.TimeChangedEventHandler value2 = tsTimeOut2Length_TimeChanged;
+				GALRARIX.Options.TimeSelect.TimeChangedEventHandler value2 = tsTimeOut2Length_TimeChanged;
 				if (_tsTimeOut2Length != null)
 				{
 					_tsTimeOut2Length.TimeChanged -= value2;
@@ -1354,7 +1376,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksVideo3
+		internal virtual GALRARIX.Options.KeySelect ksVideo3
 		{
 			get
 			{
@@ -1367,7 +1389,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksVideo2
+		internal virtual GALRARIX.Options.KeySelect ksVideo2
 		{
 			get
 			{
@@ -1380,7 +1402,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksShowScoreboard
+		internal virtual GALRARIX.Options.KeySelect ksShowScoreboard
 		{
 			get
 			{
@@ -1393,7 +1415,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.KeySelect ksVideo1
+		internal virtual GALRARIX.Options.KeySelect ksVideo1
 		{
 			get
 			{
@@ -1432,7 +1454,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.MediaSelect msVideo3
+		internal virtual GALRARIX.Options.MediaSelect msVideo3
 		{
 			get
 			{
@@ -1441,7 +1463,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.MediaSelect.MediaChangingEventHandler value2 = msVideo3_MediaChanging;
+				GALRARIX.Options.MediaSelect.MediaChangingEventHandler value2 = msVideo3_MediaChanging;
 				if (_msVideo3 != null)
 				{
 					_msVideo3.MediaChanging -= value2;
@@ -1454,7 +1476,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.MediaSelect msVideo2
+		internal virtual GALRARIX.Options.MediaSelect msVideo2
 		{
 			get
 			{
@@ -1463,7 +1485,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.MediaSelect.MediaChangingEventHandler value2 = msVideo2_MediaChanging;
+				GALRARIX.Options.MediaSelect.MediaChangingEventHandler value2 = msVideo2_MediaChanging;
 				if (_msVideo2 != null)
 				{
 					_msVideo2.MediaChanging -= value2;
@@ -1476,7 +1498,7 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
-		internal virtual MD.Options.MediaSelect msVideo1
+		internal virtual GALRARIX.Options.MediaSelect msVideo1
 		{
 			get
 			{
@@ -1485,7 +1507,7 @@ namespace Basketball_Scoreboard_Standard
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				MD.Options.MediaSelect.MediaChangingEventHandler value2 = msVideo1_MediaChanging;
+				GALRARIX.Options.MediaSelect.MediaChangingEventHandler value2 = msVideo1_MediaChanging;
 				if (_msVideo1 != null)
 				{
 					_msVideo1.MediaChanging -= value2;
@@ -1504,16 +1526,20 @@ namespace Basketball_Scoreboard_Standard
 			// form is shown.
 			base.FormClosed += frmOptions_FormClosed;
 			base.Load += frmOptions_Load;
-			// The store must exist before the three transfer objects, because each is handed the
-			// field by ref and works on that store.
-			PageOptionStore = new MD.Options.OptionStore();
-			KeyT = new MD.Options.KeyTransfer(ref PageOptionStore);
-			ColorT = new MD.Options.ColorTransfer(ref PageOptionStore);
-			MediaT = new MD.Options.MediaTransfer(ref PageOptionStore);
-			// Set before InitializeComponent, so any media event raised while the controls are
-			// built also bypasses the licence check.
+			// Set before InitializeComponent, so no event raised while the controls are built
+			// writes into Options, which the caller sets only after construction.
 			m_Loading = true;
 			InitializeComponent();
+			// The key and colour controls share one handler each, which finds the option the
+			// control edits.
+			foreach (GALRARIX.Options.KeySelect ThisKeySelect in GetKeySelects())
+			{
+				ThisKeySelect.KeyChanging += KeySelect_KeyChanging;
+			}
+			foreach (GALRARIX.Options.ColorSelect ThisColorSelect in GetColorSelects())
+			{
+				ThisColorSelect.ColorChanged += ColorSelect_ColorChanged;
+			}
 		}
 
 		[DebuggerNonUserCode]
@@ -1534,7 +1560,7 @@ namespace Basketball_Scoreboard_Standard
 
 		/// <summary>
 		/// The designer values are placeholders: Keys.None, Color.Empty, a zero time, and null
-		/// text, sounds and media. frmOptions_Load overwrites them all from the store. The time
+		/// text, sounds and media. frmOptions_Load overwrites them all from Options. The time
 		/// selectors allow at most 0 hours, 99 minutes and 59 seconds, so the longest length that
 		/// can be entered is 99:59.
 		/// </summary>
@@ -1545,73 +1571,73 @@ namespace Basketball_Scoreboard_Standard
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmOptions));
 			this.TabControl1 = new System.Windows.Forms.TabControl();
 			this.TabPage1 = new System.Windows.Forms.TabPage();
-			this.ksVideo3 = new MD.Options.KeySelect();
-			this.ksVideo2 = new MD.Options.KeySelect();
-			this.ksShowScoreboard = new MD.Options.KeySelect();
-			this.ksVideo1 = new MD.Options.KeySelect();
-			this.ksTimeOut2 = new MD.Options.KeySelect();
-			this.ksTimeOut = new MD.Options.KeySelect();
+			this.ksVideo3 = new GALRARIX.Options.KeySelect();
+			this.ksVideo2 = new GALRARIX.Options.KeySelect();
+			this.ksShowScoreboard = new GALRARIX.Options.KeySelect();
+			this.ksVideo1 = new GALRARIX.Options.KeySelect();
+			this.ksTimeOut2 = new GALRARIX.Options.KeySelect();
+			this.ksTimeOut = new GALRARIX.Options.KeySelect();
 			this.btnPrintForm = new System.Windows.Forms.Button();
-			this.ksNoPoss = new MD.Options.KeySelect();
-			this.ksVisitorScorePlus3 = new MD.Options.KeySelect();
-			this.ksVisitorScorePlus2 = new MD.Options.KeySelect();
-			this.ksVisitorScorePlus1 = new MD.Options.KeySelect();
-			this.ksHomeScorePlus3 = new MD.Options.KeySelect();
-			this.ksHomeScorePlus2 = new MD.Options.KeySelect();
-			this.ksNewGame = new MD.Options.KeySelect();
-			this.ksPeriodPlus1 = new MD.Options.KeySelect();
-			this.ksHomeScorePlus1 = new MD.Options.KeySelect();
+			this.ksNoPoss = new GALRARIX.Options.KeySelect();
+			this.ksVisitorScorePlus3 = new GALRARIX.Options.KeySelect();
+			this.ksVisitorScorePlus2 = new GALRARIX.Options.KeySelect();
+			this.ksVisitorScorePlus1 = new GALRARIX.Options.KeySelect();
+			this.ksHomeScorePlus3 = new GALRARIX.Options.KeySelect();
+			this.ksHomeScorePlus2 = new GALRARIX.Options.KeySelect();
+			this.ksNewGame = new GALRARIX.Options.KeySelect();
+			this.ksPeriodPlus1 = new GALRARIX.Options.KeySelect();
+			this.ksHomeScorePlus1 = new GALRARIX.Options.KeySelect();
 			this.btnResetKeys = new System.Windows.Forms.Button();
-			this.ksBuzzer = new MD.Options.KeySelect();
-			this.ksGameClockSwitch = new MD.Options.KeySelect();
-			this.ksResetClock = new MD.Options.KeySelect();
+			this.ksBuzzer = new GALRARIX.Options.KeySelect();
+			this.ksGameClockSwitch = new GALRARIX.Options.KeySelect();
+			this.ksResetClock = new GALRARIX.Options.KeySelect();
 			this.Label1 = new System.Windows.Forms.Label();
-			this.ksStartStopClock = new MD.Options.KeySelect();
+			this.ksStartStopClock = new GALRARIX.Options.KeySelect();
 			this.TabPage2 = new System.Windows.Forms.TabPage();
 			this.btnResetColors = new System.Windows.Forms.Button();
-			this.csPeriodTime = new MD.Options.ColorSelect();
-			this.csPossLights = new MD.Options.ColorSelect();
-			this.csText = new MD.Options.ColorSelect();
-			this.csBonusLights = new MD.Options.ColorSelect();
-			this.csScores = new MD.Options.ColorSelect();
-			this.csPeriod = new MD.Options.ColorSelect();
-			this.csNumberBackground = new MD.Options.ColorSelect();
+			this.csPeriodTime = new GALRARIX.Options.ColorSelect();
+			this.csPossLights = new GALRARIX.Options.ColorSelect();
+			this.csText = new GALRARIX.Options.ColorSelect();
+			this.csBonusLights = new GALRARIX.Options.ColorSelect();
+			this.csScores = new GALRARIX.Options.ColorSelect();
+			this.csPeriod = new GALRARIX.Options.ColorSelect();
+			this.csNumberBackground = new GALRARIX.Options.ColorSelect();
 			this.Label2 = new System.Windows.Forms.Label();
 			this.udSelectedThickness = new System.Windows.Forms.NumericUpDown();
-			this.csSelectedElement = new MD.Options.ColorSelect();
-			this.csFormBackground = new MD.Options.ColorSelect();
+			this.csSelectedElement = new GALRARIX.Options.ColorSelect();
+			this.csFormBackground = new GALRARIX.Options.ColorSelect();
 			this.TabPage3 = new System.Windows.Forms.TabPage();
-			this.psTeamLogoVisitor = new MD.Options.PictureSelect();
-			this.psTeamLogoHome = new MD.Options.PictureSelect();
-			this.tsTeamNameVisitor = new MD.Options.TextSelect();
-			this.tsTeamNameHome = new MD.Options.TextSelect();
+			this.psTeamLogoVisitor = new GALRARIX.Options.PictureSelect();
+			this.psTeamLogoHome = new GALRARIX.Options.PictureSelect();
+			this.tsTeamNameVisitor = new GALRARIX.Options.TextSelect();
+			this.tsTeamNameHome = new GALRARIX.Options.TextSelect();
 			this.TabPage4 = new System.Windows.Forms.TabPage();
 			this.Label11 = new System.Windows.Forms.Label();
 			this.Label10 = new System.Windows.Forms.Label();
-			this.msVideo3 = new MD.Options.MediaSelect();
-			this.msVideo2 = new MD.Options.MediaSelect();
-			this.msVideo1 = new MD.Options.MediaSelect();
-			this.ssEndOfTimeout = new MD.Options.SoundSelect();
-			this.ssEndOfPeriod = new MD.Options.SoundSelect();
-			this.ssBuzzer = new MD.Options.SoundSelect();
+			this.msVideo3 = new GALRARIX.Options.MediaSelect();
+			this.msVideo2 = new GALRARIX.Options.MediaSelect();
+			this.msVideo1 = new GALRARIX.Options.MediaSelect();
+			this.ssEndOfTimeout = new GALRARIX.Options.SoundSelect();
+			this.ssEndOfPeriod = new GALRARIX.Options.SoundSelect();
+			this.ssBuzzer = new GALRARIX.Options.SoundSelect();
 			this.TabPage7 = new System.Windows.Forms.TabPage();
 			this.btnResetAllText = new System.Windows.Forms.Button();
-			this.tsPossession = new MD.Options.TextSelect();
-			this.tsBonus = new MD.Options.TextSelect();
-			this.tsPeriodHalf = new MD.Options.TextSelect();
+			this.tsPossession = new GALRARIX.Options.TextSelect();
+			this.tsBonus = new GALRARIX.Options.TextSelect();
+			this.tsPeriodHalf = new GALRARIX.Options.TextSelect();
 			this.TabPage5 = new System.Windows.Forms.TabPage();
-			this.tsTimeOut2Length = new MD.Options.TimeSelect();
-			this.tsTimeOutLength = new MD.Options.TimeSelect();
-			this.cdsPeriodDirection = new MD.Options.ClockDirectionSelect();
+			this.tsTimeOut2Length = new GALRARIX.Options.TimeSelect();
+			this.tsTimeOutLength = new GALRARIX.Options.TimeSelect();
+			this.cdsPeriodDirection = new GALRARIX.Options.ClockDirectionSelect();
 			this.chkSaveWindowState = new System.Windows.Forms.CheckBox();
 			this.Label4 = new System.Windows.Forms.Label();
 			this.Label3 = new System.Windows.Forms.Label();
-			this.tsPeriodLength = new MD.Options.TimeSelect();
+			this.tsPeriodLength = new GALRARIX.Options.TimeSelect();
 			this.chkShowControlScreen = new System.Windows.Forms.CheckBox();
-			this.dsDigitType = new MD.Options.DigitTypeSelect();
-			this.tsTitle = new MD.Options.TextSelect();
+			this.dsDigitType = new GALRARIX.Options.DigitTypeSelect();
+			this.tsTitle = new GALRARIX.Options.TextSelect();
 			this.TabPage6 = new System.Windows.Forms.TabPage();
-			this.roRemote = new MD.HttpRemote.RemoteOptions();
+			this.roRemote = new GALRARIX.HttpRemote2.RemoteOptions();
 			this.btnOk = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.PrintForm1 = new Microsoft.VisualBasic.PowerPacks.Printing.PrintForm(this.components);
@@ -1940,7 +1966,7 @@ namespace Basketball_Scoreboard_Standard
 			this.ksGameClockSwitch.BoxWidth = ((long)(100L));
 			this.ksGameClockSwitch.KeyCode = System.Windows.Forms.Keys.None;
 			this.ksGameClockSwitch.KeyLabel = "Game / clock switch:";
-			this.ksGameClockSwitch.KeyName = "Gane / Clock Switch";
+			this.ksGameClockSwitch.KeyName = "Game / Clock Switch";
 			this.ksGameClockSwitch.LabelWidth = ((long)(150L));
 			this.ksGameClockSwitch.Location = new System.Drawing.Point(21, 101);
 			this.ksGameClockSwitch.Name = "ksGameClockSwitch";
@@ -2475,7 +2501,7 @@ namespace Basketball_Scoreboard_Standard
 			this.cdsPeriodDirection.BackColor = System.Drawing.Color.Transparent;
 			this.cdsPeriodDirection.BoxWidth = ((long)(70L));
 			this.cdsPeriodDirection.ClockDirectionLabel = "Clock direction:";
-			this.cdsPeriodDirection.ClockDirectionSetting = MD.Timing.TimeKeeper.CountDirectionEnum.Down;
+			this.cdsPeriodDirection.ClockDirectionSetting = GALRARIX.Timing.TimeKeeper.CountDirectionEnum.Down;
 			this.cdsPeriodDirection.LabelWidth = ((long)(110L));
 			this.cdsPeriodDirection.Location = new System.Drawing.Point(41, 234);
 			this.cdsPeriodDirection.Name = "cdsPeriodDirection";
@@ -2553,7 +2579,7 @@ namespace Basketball_Scoreboard_Standard
 			this.dsDigitType.BoxWidth = ((long)(120L));
 			this.dsDigitType.DigitSize = ((long)(45L));
 			this.dsDigitType.DigitTypeLabel = "Digit type:";
-			this.dsDigitType.DigitTypeSetting = MD.LED.LEDTypeEnum.Segments;
+			this.dsDigitType.DigitTypeSetting = GALRARIX.LED.LEDTypeEnum.Segments;
 			this.dsDigitType.Location = new System.Drawing.Point(378, 50);
 			this.dsDigitType.Name = "dsDigitType";
 			this.dsDigitType.Size = new System.Drawing.Size(158, 55);
@@ -2670,266 +2696,462 @@ namespace Basketball_Scoreboard_Standard
 		}
 
 		/// <summary>
-		/// Only DialogResult.OK saves. Any other way of closing drops PageOptionStore. The copy
-		/// comes before SaveToRegistry so that the edited values are the ones written.
+		/// Only DialogResult.OK applies, and that is done by the caller: ClosedCallback reads the
+		/// result, applies Options on OK, and disposes the form. Any other way of closing drops the
+		/// edits made to Options.
 		/// </summary>
 		private void frmOptions_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			if (base.DialogResult == DialogResult.OK)
+			m_oClosedCallback?.Invoke();
+		}
+
+		/// <summary>
+		/// Shows the form without blocking. ApplyCallback applies Options without closing: no
+		/// control of this form applies at once, so it is kept but not called. ClosedCallback runs
+		/// when the form has closed.
+		/// </summary>
+		public void ShowAndExecute(GALRARIX.Common.FormWrapper owner, Action ApplyCallback, Action ClosedCallback)
+		{
+			m_oApplyCallback = ApplyCallback;
+			m_oClosedCallback = ClosedCallback;
+			CenterInOwner(owner);
+			if (owner is null)
 			{
-				modScoreboard.SBOptions.Copy(ref PageOptionStore);
-				modScoreboard.SBOptions.SaveToRegistry("Basketball Scoreboard Standard");
+				Show();
 			}
-			// The form disposes itself on close, so an instance cannot be shown again or read
-			// after it closes.
-			this.Dispose();
+			else
+			{
+				Show(owner.Form);
+			}
+		}
+
+		/// <summary>
+		/// None leaves the tab that is shown.
+		/// </summary>
+		public void SwitchToTab(OptionsTabEnum TabToShow)
+		{
+			switch (TabToShow)
+			{
+				case OptionsTabEnum.Keys:
+					TabControl1.SelectedTab = TabPage1;
+					break;
+				case OptionsTabEnum.Colors:
+					TabControl1.SelectedTab = TabPage2;
+					break;
+				case OptionsTabEnum.Teams:
+					TabControl1.SelectedTab = TabPage3;
+					break;
+				case OptionsTabEnum.Media:
+					TabControl1.SelectedTab = TabPage4;
+					break;
+				case OptionsTabEnum.Text:
+					TabControl1.SelectedTab = TabPage7;
+					break;
+				case OptionsTabEnum.Other:
+					TabControl1.SelectedTab = TabPage5;
+					break;
+				case OptionsTabEnum.WebRemote:
+					TabControl1.SelectedTab = TabPage6;
+					break;
+			}
+		}
+
+		/// <summary>
+		/// After an import of a previous version's options, tells the user where they came from
+		/// and asks for a review.
+		/// </summary>
+		public void DoPostShowActions(ShowOptionsInfo TheShowOptionsInfo)
+		{
+			if (TheShowOptionsInfo is null)
+			{
+				return;
+			}
+			if (TheShowOptionsInfo.ShowImportCompletedMessageProgramName is object)
+			{
+				Interaction.MsgBox("Options were imported from " + TheShowOptionsInfo.ShowImportCompletedMessageProgramName + ".", MsgBoxStyle.Information, Application.ProductName);
+			}
+			if (TheShowOptionsInfo.ShowImportReviewMessage)
+			{
+				Interaction.MsgBox("Please review the options.", MsgBoxStyle.Information, Application.ProductName);
+			}
+		}
+
+		/// <summary>
+		/// Centres the form on the owner's window, or on the screen when there is no owner.
+		/// </summary>
+		public void CenterInOwner(GALRARIX.Common.FormWrapper owner)
+		{
+			Rectangle Area = owner is null ? Screen.FromControl(this).WorkingArea : owner.Form.Bounds;
+			StartPosition = FormStartPosition.Manual;
+			Location = new Point(Area.Left + (Area.Width - Width) / 2, Area.Top + (Area.Height - Height) / 2);
 		}
 
 		private void frmOptions_Load(object sender, EventArgs e)
 		{
-			// Live options are copied into the page store first. Every LoadFromStore and get_ call
-			// below reads from this copy, so none of them may move above this line.
-			PageOptionStore.Copy(ref modScoreboard.SBOptions);
-			MD.Options.KeyTransfer keyT = KeyT;
-			// AddKeySelect takes the control by ref. The field is copied into a local, registered,
-			// and written back through the property, whose setter is plain. The label string is
-			// the option key the control is bound to.
-			MD.Options.KeySelect keySelect = ksStartStopClock;
-			string resetLabel = "StartStopClock";
-			keyT.AddKeySelect(ref keySelect, ref resetLabel);
-			ksStartStopClock = keySelect;
-			MD.Options.KeyTransfer keyT2 = KeyT;
-			keySelect = ksResetClock;
-			resetLabel = "ResetClock";
-			keyT2.AddKeySelect(ref keySelect, ref resetLabel);
-			ksResetClock = keySelect;
-			MD.Options.KeyTransfer keyT3 = KeyT;
-			keySelect = ksGameClockSwitch;
-			resetLabel = "GameClockSwitch";
-			keyT3.AddKeySelect(ref keySelect, ref resetLabel);
-			ksGameClockSwitch = keySelect;
-			MD.Options.KeyTransfer keyT4 = KeyT;
-			keySelect = ksBuzzer;
-			resetLabel = "Buzzer";
-			keyT4.AddKeySelect(ref keySelect, ref resetLabel);
-			ksBuzzer = keySelect;
-			MD.Options.KeyTransfer keyT5 = KeyT;
-			keySelect = ksHomeScorePlus1;
-			resetLabel = "HomeScorePlus1";
-			keyT5.AddKeySelect(ref keySelect, ref resetLabel);
-			ksHomeScorePlus1 = keySelect;
-			MD.Options.KeyTransfer keyT6 = KeyT;
-			keySelect = ksHomeScorePlus2;
-			resetLabel = "HomeScorePlus2";
-			keyT6.AddKeySelect(ref keySelect, ref resetLabel);
-			ksHomeScorePlus2 = keySelect;
-			MD.Options.KeyTransfer keyT7 = KeyT;
-			keySelect = ksHomeScorePlus3;
-			resetLabel = "HomeScorePlus3";
-			keyT7.AddKeySelect(ref keySelect, ref resetLabel);
-			ksHomeScorePlus3 = keySelect;
-			MD.Options.KeyTransfer keyT8 = KeyT;
-			keySelect = ksVisitorScorePlus1;
-			resetLabel = "VisitorScorePlus1";
-			keyT8.AddKeySelect(ref keySelect, ref resetLabel);
-			ksVisitorScorePlus1 = keySelect;
-			MD.Options.KeyTransfer keyT9 = KeyT;
-			keySelect = ksVisitorScorePlus2;
-			resetLabel = "VisitorScorePlus2";
-			keyT9.AddKeySelect(ref keySelect, ref resetLabel);
-			ksVisitorScorePlus2 = keySelect;
-			MD.Options.KeyTransfer keyT10 = KeyT;
-			keySelect = ksVisitorScorePlus3;
-			resetLabel = "VisitorScorePlus3";
-			keyT10.AddKeySelect(ref keySelect, ref resetLabel);
-			ksVisitorScorePlus3 = keySelect;
-			MD.Options.KeyTransfer keyT11 = KeyT;
-			keySelect = ksPeriodPlus1;
-			resetLabel = "PeriodPlus1";
-			keyT11.AddKeySelect(ref keySelect, ref resetLabel);
-			ksPeriodPlus1 = keySelect;
-			MD.Options.KeyTransfer keyT12 = KeyT;
-			keySelect = ksNewGame;
-			resetLabel = "NewGame";
-			keyT12.AddKeySelect(ref keySelect, ref resetLabel);
-			ksNewGame = keySelect;
-			MD.Options.KeyTransfer keyT13 = KeyT;
-			keySelect = ksNoPoss;
-			resetLabel = "NoPoss";
-			keyT13.AddKeySelect(ref keySelect, ref resetLabel);
-			ksNoPoss = keySelect;
-			MD.Options.KeyTransfer keyT14 = KeyT;
-			keySelect = ksTimeOut;
-			resetLabel = "TimeOut";
-			keyT14.AddKeySelect(ref keySelect, ref resetLabel);
-			ksTimeOut = keySelect;
-			MD.Options.KeyTransfer keyT15 = KeyT;
-			keySelect = ksTimeOut2;
-			resetLabel = "TimeOut2";
-			keyT15.AddKeySelect(ref keySelect, ref resetLabel);
-			ksTimeOut2 = keySelect;
-			MD.Options.KeyTransfer keyT16 = KeyT;
-			keySelect = ksVideo1;
-			resetLabel = "Video1";
-			keyT16.AddKeySelect(ref keySelect, ref resetLabel);
-			ksVideo1 = keySelect;
-			MD.Options.KeyTransfer keyT17 = KeyT;
-			keySelect = ksVideo2;
-			resetLabel = "Video2";
-			keyT17.AddKeySelect(ref keySelect, ref resetLabel);
-			ksVideo2 = keySelect;
-			MD.Options.KeyTransfer keyT18 = KeyT;
-			keySelect = ksVideo3;
-			resetLabel = "Video3";
-			keyT18.AddKeySelect(ref keySelect, ref resetLabel);
-			ksVideo3 = keySelect;
-			MD.Options.KeyTransfer keyT19 = KeyT;
-			keySelect = ksShowScoreboard;
-			resetLabel = "ShowScoreboard";
-			keyT19.AddKeySelect(ref keySelect, ref resetLabel);
-			ksShowScoreboard = keySelect;
-			// This fills only the controls registered above. A KeySelect added after this call
-			// would keep its designer value of Keys.None.
-			KeyT.LoadFromStore("");
-			MD.Options.ColorTransfer colorT = ColorT;
-			MD.Options.ColorSelect colorSelect = csFormBackground;
-			resetLabel = "FormBackground";
-			colorT.AddColorSelect(ref colorSelect, ref resetLabel);
-			csFormBackground = colorSelect;
-			MD.Options.ColorTransfer colorT2 = ColorT;
-			colorSelect = csNumberBackground;
-			resetLabel = "NumberBackground";
-			colorT2.AddColorSelect(ref colorSelect, ref resetLabel);
-			csNumberBackground = colorSelect;
-			MD.Options.ColorTransfer colorT3 = ColorT;
-			colorSelect = csPeriod;
-			resetLabel = "Period";
-			colorT3.AddColorSelect(ref colorSelect, ref resetLabel);
-			csPeriod = colorSelect;
-			MD.Options.ColorTransfer colorT4 = ColorT;
-			colorSelect = csScores;
-			resetLabel = "Scores";
-			colorT4.AddColorSelect(ref colorSelect, ref resetLabel);
-			csScores = colorSelect;
-			MD.Options.ColorTransfer colorT5 = ColorT;
-			colorSelect = csText;
-			resetLabel = "Text";
-			colorT5.AddColorSelect(ref colorSelect, ref resetLabel);
-			csText = colorSelect;
-			MD.Options.ColorTransfer colorT6 = ColorT;
-			colorSelect = csPeriodTime;
-			resetLabel = "PeriodTime";
-			colorT6.AddColorSelect(ref colorSelect, ref resetLabel);
-			csPeriodTime = colorSelect;
-			MD.Options.ColorTransfer colorT7 = ColorT;
-			colorSelect = csBonusLights;
-			resetLabel = "BonusLights";
-			colorT7.AddColorSelect(ref colorSelect, ref resetLabel);
-			csBonusLights = colorSelect;
-			MD.Options.ColorTransfer colorT8 = ColorT;
-			colorSelect = csPossLights;
-			resetLabel = "PossLights";
-			colorT8.AddColorSelect(ref colorSelect, ref resetLabel);
-			csPossLights = colorSelect;
-			MD.Options.ColorTransfer colorT9 = ColorT;
-			colorSelect = csSelectedElement;
-			resetLabel = "SelectedElement";
-			colorT9.AddColorSelect(ref colorSelect, ref resetLabel);
-			csSelectedElement = colorSelect;
-			ColorT.LoadFromStore("");
-			// The key must be spelled exactly as in udSelectedThickness_ValueChanged, or the value
-			// saved there is never read back. Text that is not numeric throws an
-			// InvalidCastException. A number outside the control's 0 to 5 range throws an
-			// ArgumentOutOfRangeException.
-			udSelectedThickness.Value = Conversions.ToDecimal(PageOptionStore.get_Text("SelectedThicknes"));
-			tsTeamNameHome.Text = PageOptionStore.get_Text("TeamNameHome");
-			tsTeamNameVisitor.Text = PageOptionStore.get_Text("TeamNameVisitor");
-			psTeamLogoHome.Picture = PageOptionStore.get_Picture("TeamLogoHome");
-			psTeamLogoVisitor.Picture = PageOptionStore.get_Picture("TeamLogoVisitor");
-			ssBuzzer.Sound = PageOptionStore.get_Sound("Buzzer");
-			ssEndOfPeriod.Sound = PageOptionStore.get_Sound("EndOfPeriod");
-			ssEndOfTimeout.Sound = PageOptionStore.get_Sound("EndOfTimeOut");
-			MD.Options.MediaTransfer mediaT = MediaT;
-			MD.Options.MediaSelect mediaSelect = msVideo1;
-			resetLabel = "Video1";
-			mediaT.AddMediaSelect(ref mediaSelect, ref resetLabel);
-			msVideo1 = mediaSelect;
-			MD.Options.MediaTransfer mediaT2 = MediaT;
-			mediaSelect = msVideo2;
-			resetLabel = "Video2";
-			mediaT2.AddMediaSelect(ref mediaSelect, ref resetLabel);
-			msVideo2 = mediaSelect;
-			MD.Options.MediaTransfer mediaT3 = MediaT;
-			mediaSelect = msVideo3;
-			resetLabel = "Video3";
-			mediaT3.AddMediaSelect(ref mediaSelect, ref resetLabel);
-			msVideo3 = mediaSelect;
-			MediaT.LoadFromStore("");
-			// Title and the label texts are written by their TextChanged handlers under these same
-			// keys.
-			tsTitle.Text = PageOptionStore.get_Text("Title");
-			tsPeriodLength.Time = PageOptionStore.get_Time("PeriodLength");
-			tsTimeOutLength.Time = PageOptionStore.get_Time("TimeOutLength");
-			tsTimeOut2Length.Time = PageOptionStore.get_Time("TimeOut2Length");
-			// The stored text is the integer form of CheckState: 0 is unchecked, 1 is checked, 2
-			// is indeterminate. The click handlers write it that way. Setting CheckState from code
-			// does not raise Click, so no licence check runs here.
-			chkShowControlScreen.CheckState = (CheckState)Conversions.ToInteger(PageOptionStore.get_Text("ShowControlScreen"));
-			chkSaveWindowState.CheckState = (CheckState)Conversions.ToInteger(PageOptionStore.get_Text("SaveWindowState"));
-			tsPeriodHalf.Text = PageOptionStore.get_Text("PeriodHalf");
-			tsBonus.Text = PageOptionStore.get_Text("Bonus");
-			tsPossession.Text = PageOptionStore.get_Text("Possession");
-			// Digit type and clock direction are stored as their enum types, not as text.
-			dsDigitType.DigitTypeSetting = PageOptionStore.get_DigitType("DigitType");
-			cdsPeriodDirection.ClockDirectionSetting = PageOptionStore.get_ClockDirection("PeriodDirection");
-			// Remote settings are read from the live server on the scoreboard form, not from
-			// PageOptionStore. They stay outside the OK/Cancel copy, and Cancel does not undo
-			// them. The server is passed by ref and then written back, so any instance the call
-			// leaves behind is kept.
-			frmScoreboard scoreboard = MyProject.Forms.frmScoreboard;
-			// The scoreboard form is reached through MyProject.Forms, which returns the
-			// application's default instance of that form.
-			HttpRemoteServer remoteServer = scoreboard.m_oRemoteServer;
+			// Every control is filled from Options, the caller's copy. m_Loading is still true, so
+			// none of the change handlers writes the values back.
+			LoadKeySelects();
+			LoadColorSelects();
+			// Thickness 0 means the selected element is not highlighted.
+			udSelectedThickness.Value = Options.SelectedElementDisplayScreenEnabled.Value ? Options.SelectedElementDisplayScreenThickness.Value : 0;
+			tsTeamNameHome.Text = Options.Team1.Name.Value;
+			tsTeamNameVisitor.Text = Options.Team2.Name.Value;
+			// Files show the local file to use, which the caller filled in before showing the form.
+			psTeamLogoHome.Picture = Options.Team1.Logo.UseFilePath;
+			psTeamLogoVisitor.Picture = Options.Team2.Logo.UseFilePath;
+			ssBuzzer.Sound = Options.SoundBuzzer.UseFilePath;
+			ssEndOfPeriod.Sound = Options.SoundEndOfPeriod.UseFilePath;
+			ssEndOfTimeout.Sound = Options.SoundEndOfTimeout.UseFilePath;
+			msVideo1.Media = GetVideoFile(1);
+			msVideo2.Media = GetVideoFile(2);
+			msVideo3.Media = GetVideoFile(3);
+			tsTitle.Text = Options.TopDisplayContent.Message.Value;
+			tsPeriodLength.Time = Options.TimePeriodLength.Value;
+			tsTimeOutLength.Time = Options.TimeTimeout1.Value;
+			tsTimeOut2Length.Time = Options.TimeTimeout2.Value;
+			// The control screen is a screen of the profile, not an option. Setting CheckState from
+			// code does not raise Click, so no licence check runs here.
+			chkShowControlScreen.Checked = Scoreboard.IsControlScreenEnabled();
+			// The profile always keeps the size and position of each screen, so this box stays
+			// checked.
+			chkSaveWindowState.Checked = true;
+			chkSaveWindowState.Enabled = false;
+			LoadTextSelects();
+			dsDigitType.DigitTypeSetting = Options.DigitType.Value;
+			cdsPeriodDirection.ClockDirectionSetting = Options.PeriodClockDirection.Value;
+			// Remote settings are read from the scoreboard's interactive options and its server,
+			// not from Options. They stay outside the OK/Cancel copy, and Cancel does not undo
+			// them.
 			RemoteOptions remoteConfig = roRemote;
-			RemoteServerToConfig(ref remoteServer, ref remoteConfig);
+			RemoteServerToConfig(ref remoteConfig);
 			roRemote = remoteConfig;
-			scoreboard.m_oRemoteServer = remoteServer;
-			// This must remain the last step. Any control populated after it would go through the
-			// video licence check.
+			// This must remain the last step. Any control populated after it would write back
+			// into Options and go through the video licence check.
 			m_Loading = false;
 		}
 
 		/// <summary>
-		/// This puts the default sound into the control only. The store key matches the one
-		/// ssEndOfTimeout_SoundChanged writes.
+		/// The KeySelects of the form. The video keys come last.
 		/// </summary>
-		private void ssEndOfTimeout_DefaultClicked(ref MD.Options.SoundSelect sender)
+		private GALRARIX.Options.KeySelect[] GetKeySelects()
 		{
-			ssEndOfTimeout.Sound = PageOptionStore.get_SoundDefault("EndOfTimeOut");
-		}
-
-		private void ssEndOfTimeout_SoundChanged(ref MD.Options.SoundSelect sender, string NewSound)
-		{
-			PageOptionStore.set_Sound("EndOfTimeOut", NewSound);
-		}
-
-		private void tsTimeOutLength_TimeChanged(ref MD.Options.TimeSelect sender, TimeSpan NewTime)
-		{
-			PageOptionStore.set_Time("TimeOutLength", NewTime);
-		}
-
-		private void tsTimeOut2Length_TimeChanged(ref MD.Options.TimeSelect sender, TimeSpan NewTime)
-		{
-			PageOptionStore.set_Time("TimeOut2Length", NewTime);
-		}
-
-		private void cdsPeriodDirection_ClockDirectionChanged(ref MD.Options.ClockDirectionSelect sender, MD.Timing.TimeKeeper.CountDirectionEnum NewSetting)
-		{
-			PageOptionStore.set_ClockDirection("PeriodDirection", NewSetting);
+			return new GALRARIX.Options.KeySelect[] { ksStartStopClock, ksResetClock, ksGameClockSwitch, ksBuzzer, ksHomeScorePlus1, ksHomeScorePlus2, ksHomeScorePlus3, ksVisitorScorePlus1, ksVisitorScorePlus2, ksVisitorScorePlus3, ksPeriodPlus1, ksNewGame, ksNoPoss, ksTimeOut, ksTimeOut2, ksShowScoreboard, ksVideo1, ksVideo2, ksVideo3 };
 		}
 
 		/// <summary>
-		/// Close raises FormClosed, which reads this result and discards the page store.
+		/// The key option a KeySelect edits. A video key is the trigger key of the queue "Video 1"
+		/// to "Video 3"; when that queue does not exist, it is created if CreateVideoQueue is true,
+		/// and otherwise there is no option (null).
+		/// </summary>
+		private GALRARIX.OptionsModular.KeyOption GetKeyOption(GALRARIX.Options.KeySelect TheKeySelect, bool CreateVideoQueue)
+		{
+			if (TheKeySelect == ksVideo1)
+			{
+				return GetVideoQueue(1, CreateVideoQueue)?.TriggerKey;
+			}
+			if (TheKeySelect == ksVideo2)
+			{
+				return GetVideoQueue(2, CreateVideoQueue)?.TriggerKey;
+			}
+			if (TheKeySelect == ksVideo3)
+			{
+				return GetVideoQueue(3, CreateVideoQueue)?.TriggerKey;
+			}
+			if (TheKeySelect == ksStartStopClock)
+			{
+				return Options.KeyPeriodClockStart;
+			}
+			if (TheKeySelect == ksResetClock)
+			{
+				return Options.KeyPeriodClockReset;
+			}
+			if (TheKeySelect == ksGameClockSwitch)
+			{
+				return Options.KeyShowGameClockTimeOfDay;
+			}
+			if (TheKeySelect == ksBuzzer)
+			{
+				return Options.KeyBuzzerSound;
+			}
+			if (TheKeySelect == ksHomeScorePlus1)
+			{
+				return Options.KeyTeam1ScorePlus1;
+			}
+			if (TheKeySelect == ksHomeScorePlus2)
+			{
+				return Options.KeyTeam1ScorePlus2;
+			}
+			if (TheKeySelect == ksHomeScorePlus3)
+			{
+				return Options.KeyTeam1ScorePlus3;
+			}
+			if (TheKeySelect == ksVisitorScorePlus1)
+			{
+				return Options.KeyTeam2ScorePlus1;
+			}
+			if (TheKeySelect == ksVisitorScorePlus2)
+			{
+				return Options.KeyTeam2ScorePlus2;
+			}
+			if (TheKeySelect == ksVisitorScorePlus3)
+			{
+				return Options.KeyTeam2ScorePlus3;
+			}
+			if (TheKeySelect == ksPeriodPlus1)
+			{
+				return Options.KeyPeriodPlus1;
+			}
+			if (TheKeySelect == ksNewGame)
+			{
+				return Options.KeyNewGame;
+			}
+			if (TheKeySelect == ksNoPoss)
+			{
+				return Options.KeyPossessionNone;
+			}
+			if (TheKeySelect == ksTimeOut)
+			{
+				return Options.KeyTimeout1;
+			}
+			if (TheKeySelect == ksTimeOut2)
+			{
+				return Options.KeyTimeout2;
+			}
+			return Options.KeyShowScoreboard;
+		}
+
+		/// <summary>
+		/// The KeySelect that edits a key option, or null for a key the form has no control for.
+		/// </summary>
+		private GALRARIX.Options.KeySelect GetKeySelect(GALRARIX.OptionsModular.KeyOption TheKeyOption)
+		{
+			foreach (GALRARIX.Options.KeySelect ThisKeySelect in GetKeySelects())
+			{
+				if (GetKeyOption(ThisKeySelect, false) == TheKeyOption)
+				{
+					return ThisKeySelect;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Every key option of the scoreboard, in the same order for any ScoreboardOptions.
+		/// </summary>
+		private static GALRARIX.OptionsModular.KeyOption[] GetAllKeyOptions(ScoreboardOptions TheOptions)
+		{
+			return new GALRARIX.OptionsModular.KeyOption[] { TheOptions.KeyPeriodClockStart, TheOptions.KeyPeriodClockStop, TheOptions.KeyPeriodClockReset, TheOptions.KeyTimeout1, TheOptions.KeyTimeout2, TheOptions.KeyShowGameClockTimeOfDay, TheOptions.KeyPeriodPlus1, TheOptions.KeyPeriodMinus1, TheOptions.KeyPossessionTeam1, TheOptions.KeyPossessionTeam2, TheOptions.KeyPossessionNone, TheOptions.KeyBonusTeam1, TheOptions.KeyBonusTeam2, TheOptions.KeyClearValue, TheOptions.KeyNewGame, TheOptions.KeyBuzzerSound, TheOptions.KeyShowScoreboard, TheOptions.KeyShowCorrectionScreen, TheOptions.KeyTeam1ScorePlus1, TheOptions.KeyTeam1ScorePlus2, TheOptions.KeyTeam1ScorePlus3, TheOptions.KeyTeam1ScoreMinus1, TheOptions.KeyTeam2ScorePlus1, TheOptions.KeyTeam2ScorePlus2, TheOptions.KeyTeam2ScorePlus3, TheOptions.KeyTeam2ScoreMinus1 };
+		}
+
+		private void LoadKeySelects()
+		{
+			foreach (GALRARIX.Options.KeySelect ThisKeySelect in GetKeySelects())
+			{
+				ThisKeySelect.KeyCode = GetKeyOption(ThisKeySelect, false)?.Value ?? Keys.None;
+			}
+		}
+
+		/// <summary>
+		/// A key that the key group does not allow is refused, and the control keeps its key. A key
+		/// that another action already has is taken from that action, which is left without a key.
+		/// </summary>
+		private void KeySelect_KeyChanging(ref GALRARIX.Options.KeySelect sender, Keys NewKey, ref bool Cancel)
+		{
+			if (m_Loading)
+			{
+				return;
+			}
+			GALRARIX.OptionsModular.KeyOption TheKeyOption = GetKeyOption(sender, false);
+			// A video key whose queue does not exist yet is checked against the key group that the
+			// queue joins when it is made.
+			bool Disallowed = TheKeyOption is object ? TheKeyOption.IsKeyDisallowed(NewKey) : Options.KeyGroup.DisallowedKeys.Contains(NewKey);
+			if (Disallowed)
+			{
+				Interaction.MsgBox("The " + NewKey.ToString() + " key cannot be used.", MsgBoxStyle.Exclamation, Application.ProductName);
+				Cancel = true;
+				return;
+			}
+			if (TheKeyOption is null)
+			{
+				if (NewKey == Keys.None)
+				{
+					return;
+				}
+				TheKeyOption = GetKeyOption(sender, true);
+			}
+			GALRARIX.OptionsModular.KeyOption OtherKeyOption = TheKeyOption.GetKeyOptionUsingKeyExcludingSelf(NewKey);
+			if (OtherKeyOption is object)
+			{
+				OtherKeyOption.Value = Keys.None;
+				GALRARIX.Options.KeySelect OtherKeySelect = GetKeySelect(OtherKeyOption);
+				string OtherName = OtherKeyOption.DisplayName;
+				if (OtherKeySelect is object)
+				{
+					OtherKeySelect.KeyCode = Keys.None;
+					OtherName = OtherKeySelect.KeyName;
+				}
+				Interaction.MsgBox("The " + NewKey.ToString() + " key was used for " + OtherName + ". It is now used for " + sender.KeyName + ", and " + OtherName + " has no key.", MsgBoxStyle.Information, Application.ProductName);
+			}
+			TheKeyOption.Value = NewKey;
+		}
+
+		private GALRARIX.Options.ColorSelect[] GetColorSelects()
+		{
+			return new GALRARIX.Options.ColorSelect[] { csFormBackground, csNumberBackground, csPeriod, csScores, csText, csPeriodTime, csBonusLights, csPossLights, csSelectedElement };
+		}
+
+		/// <summary>
+		/// The colour options a ColorSelect edits; the control shows the first. The text colour is
+		/// that of the texts and borders and of both team names.
+		/// </summary>
+		private GALRARIX.OptionsModular.ColorOption[] GetColorOptions(GALRARIX.Options.ColorSelect TheColorSelect, ScoreboardOptions TheOptions)
+		{
+			if (TheColorSelect == csFormBackground)
+			{
+				return new[] { TheOptions.ColorBackground };
+			}
+			if (TheColorSelect == csNumberBackground)
+			{
+				return new[] { TheOptions.ColorNumberBackground };
+			}
+			if (TheColorSelect == csPeriod)
+			{
+				return new[] { TheOptions.ColorPeriod };
+			}
+			if (TheColorSelect == csScores)
+			{
+				return new[] { TheOptions.ColorScores };
+			}
+			if (TheColorSelect == csText)
+			{
+				return new[] { TheOptions.ColorTextAndBorders, TheOptions.ColorTeam1Name, TheOptions.ColorTeam2Name };
+			}
+			if (TheColorSelect == csPeriodTime)
+			{
+				return new[] { TheOptions.ColorPeriodClock };
+			}
+			if (TheColorSelect == csBonusLights)
+			{
+				return new[] { TheOptions.ColorBonusOn };
+			}
+			if (TheColorSelect == csPossLights)
+			{
+				return new[] { TheOptions.ColorPossessionOn };
+			}
+			return new[] { TheOptions.SelectedElementDisplayScreenColor };
+		}
+
+		private void LoadColorSelects()
+		{
+			foreach (GALRARIX.Options.ColorSelect ThisColorSelect in GetColorSelects())
+			{
+				ThisColorSelect.SelectedColor = GetColorOptions(ThisColorSelect, Options)[0].Value;
+			}
+		}
+
+		private void ColorSelect_ColorChanged(ref GALRARIX.Options.ColorSelect sender, Color NewColor)
+		{
+			if (m_Loading)
+			{
+				return;
+			}
+			foreach (GALRARIX.OptionsModular.ColorOption ThisColorOption in GetColorOptions(sender, Options))
+			{
+				ThisColorOption.Value = NewColor;
+			}
+		}
+
+		private void LoadTextSelects()
+		{
+			tsPeriodHalf.Text = Options.TextPeriod.Value;
+			tsBonus.Text = Options.TextBonus.Value;
+			tsPossession.Text = Options.TextPossession.Value;
+		}
+
+		/// <summary>
+		/// The queue named "Video 1" to "Video 3". When there is none and Create is true, a queue
+		/// of that name is added, without videos; otherwise null.
+		/// </summary>
+		private GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue GetVideoQueue(int VideoNumber, bool Create)
+		{
+			string TheName = "Video " + VideoNumber.ToString();
+			foreach (GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue ThisQueue in Options.VideoPlayer.VideoQueues)
+			{
+				if (ThisQueue.Name.Value == TheName)
+				{
+					return ThisQueue;
+				}
+			}
+			if (!Create)
+			{
+				return null;
+			}
+			var NewQueue = new GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue();
+			NewQueue.Name.Value = TheName;
+			// Added to the list, the queue's trigger key joins the options' key group.
+			Options.VideoPlayer.VideoQueues.Add(NewQueue);
+			return NewQueue;
+		}
+
+		/// <summary>
+		/// The first video of the queue "Video N", or "" for none.
+		/// </summary>
+		private string GetVideoFile(int VideoNumber)
+		{
+			GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue TheQueue = GetVideoQueue(VideoNumber, false);
+			if (TheQueue is null || TheQueue.Videos.Count == 0)
+			{
+				return "";
+			}
+			return TheQueue.Videos[0].VideoFile.UseFilePath;
+		}
+
+		/// <summary>
+		/// This puts the default sound into the control, whose SoundChanged handler stores it.
+		/// </summary>
+		private void ssEndOfTimeout_DefaultClicked(ref GALRARIX.Options.SoundSelect sender)
+		{
+			ssEndOfTimeout.Sound = new ScoreboardOptions().SoundEndOfTimeout.Value;
+		}
+
+		private void ssEndOfTimeout_SoundChanged(ref GALRARIX.Options.SoundSelect sender, string NewSound)
+		{
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.SoundEndOfTimeout.Value = NewSound;
+		}
+
+		private void tsTimeOutLength_TimeChanged(ref GALRARIX.Options.TimeSelect sender, TimeSpan NewTime)
+		{
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.TimeTimeout1.Value = NewTime;
+		}
+
+		private void tsTimeOut2Length_TimeChanged(ref GALRARIX.Options.TimeSelect sender, TimeSpan NewTime)
+		{
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.TimeTimeout2.Value = NewTime;
+		}
+
+		private void cdsPeriodDirection_ClockDirectionChanged(ref GALRARIX.Options.ClockDirectionSelect sender, GALRARIX.Timing.TimeKeeper.CountDirectionEnum NewSetting)
+		{
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.PeriodClockDirection.Value = NewSetting;
+		}
+
+		/// <summary>
+		/// Close raises FormClosed, whose callback sees this result and discards Options.
 		/// </summary>
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
@@ -2938,7 +3160,7 @@ namespace Basketball_Scoreboard_Standard
 		}
 
 		/// <summary>
-		/// Close raises FormClosed, which copies the page store to the live options and saves it.
+		/// Close raises FormClosed, whose callback sees this result, applies Options and saves them.
 		/// </summary>
 		private void btnOk_Click(object sender, EventArgs e)
 		{
@@ -2947,101 +3169,180 @@ namespace Basketball_Scoreboard_Standard
 		}
 
 		/// <summary>
-		/// Nothing is reset unless the user answers Yes.
+		/// Nothing is reset unless the user answers Yes. Every key of the scoreboard goes back to
+		/// its default, those without a control here included, so no two actions share a key; the
+		/// video queues have no default key.
 		/// </summary>
 		private void btnResetKeys_Click(object sender, EventArgs e)
 		{
 			if (Interaction.MsgBox("Are you sure you want to reset all keys?", MsgBoxStyle.YesNo | MsgBoxStyle.Question, "Reset All Keys?") == MsgBoxResult.Yes)
 			{
-				KeyT.LoadFromDefaults("");
+				GALRARIX.OptionsModular.KeyOption[] DefaultKeyOptions = GetAllKeyOptions(new ScoreboardOptions());
+				GALRARIX.OptionsModular.KeyOption[] TheKeyOptions = GetAllKeyOptions(Options);
+				foreach (GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue ThisQueue in Options.VideoPlayer.VideoQueues)
+				{
+					ThisQueue.TriggerKey.Value = Keys.None;
+				}
+				for (int Index = 0; Index < TheKeyOptions.Length; Index++)
+				{
+					TheKeyOptions[Index].Value = DefaultKeyOptions[Index].Value;
+				}
+				m_Loading = true;
+				LoadKeySelects();
+				m_Loading = false;
 			}
 		}
 
 		/// <summary>
-		/// Nothing is reset unless the user answers Yes.
+		/// Nothing is reset unless the user answers Yes. The colours the controls edit go back to
+		/// their defaults.
 		/// </summary>
 		private void btnResetColors_Click(object sender, EventArgs e)
 		{
 			if (Interaction.MsgBox("Are you sure you want to reset all colors?", MsgBoxStyle.YesNo | MsgBoxStyle.Question, "Reset All Colors?") == MsgBoxResult.Yes)
 			{
-				ColorT.LoadFromDefaults("");
+				ScoreboardOptions DefaultOptions = new ScoreboardOptions();
+				foreach (GALRARIX.Options.ColorSelect ThisColorSelect in GetColorSelects())
+				{
+					GALRARIX.OptionsModular.ColorOption[] DefaultColorOptions = GetColorOptions(ThisColorSelect, DefaultOptions);
+					GALRARIX.OptionsModular.ColorOption[] TheColorOptions = GetColorOptions(ThisColorSelect, Options);
+					for (int Index = 0; Index < TheColorOptions.Length; Index++)
+					{
+						TheColorOptions[Index].Value = DefaultColorOptions[Index].Value;
+					}
+				}
+				m_Loading = true;
+				LoadColorSelects();
+				m_Loading = false;
 			}
 		}
 
 		/// <summary>
-		/// The decimal is saved as text under the same key that frmOptions_Load reads.
+		/// Thickness 0 switches the highlight of the selected element off. Any other thickness
+		/// switches it on with that thickness.
 		/// </summary>
 		private void udSelectedThickness_ValueChanged(object sender, EventArgs e)
 		{
-			PageOptionStore.set_Text("SelectedThicknes", Conversions.ToString(udSelectedThickness.Value));
+			if (m_Loading)
+			{
+				return;
+			}
+			int Thickness = (int)udSelectedThickness.Value;
+			Options.SelectedElementDisplayScreenEnabled.Value = Thickness > 0;
+			if (Thickness > 0)
+			{
+				Options.SelectedElementDisplayScreenThickness.Value = Thickness;
+			}
 		}
 
 		private void tsTeamNameHome_TextChanged(object sender, EventArgs e)
 		{
-			PageOptionStore.set_Text("TeamNameHome", tsTeamNameHome.Text);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.Team1.Name.Value = tsTeamNameHome.Text;
 		}
 
 		private void tsTeamNameVisitor_TextChanged(object sender, EventArgs e)
 		{
-			PageOptionStore.set_Text("TeamNameVisitor", tsTeamNameVisitor.Text);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.Team2.Name.Value = tsTeamNameVisitor.Text;
 		}
 
-		private void psTeamLogoHome_PictureChanged(ref MD.Options.PictureSelect sender, string NewPicture)
+		private void psTeamLogoHome_PictureChanged(ref GALRARIX.Options.PictureSelect sender, string NewPicture)
 		{
-			PageOptionStore.set_Picture("TeamLogoHome", NewPicture);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.Team1.Logo.Value = NewPicture;
 		}
 
-		private void psTeamLogoVisitor_PictureChanged(ref MD.Options.PictureSelect sender, string NewPicture)
+		private void psTeamLogoVisitor_PictureChanged(ref GALRARIX.Options.PictureSelect sender, string NewPicture)
 		{
-			PageOptionStore.set_Picture("TeamLogoVisitor", NewPicture);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.Team2.Logo.Value = NewPicture;
 		}
 
-		private void ssBuzzer_SoundChanged(ref MD.Options.SoundSelect sender, string NewSound)
+		private void ssBuzzer_SoundChanged(ref GALRARIX.Options.SoundSelect sender, string NewSound)
 		{
-			PageOptionStore.set_Sound("Buzzer", NewSound);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.SoundBuzzer.Value = NewSound;
 		}
 
-		private void ssEndOfPeriod_SoundChanged(ref MD.Options.SoundSelect sender, string NewSound)
+		private void ssEndOfPeriod_SoundChanged(ref GALRARIX.Options.SoundSelect sender, string NewSound)
 		{
-			PageOptionStore.set_Sound("EndOfPeriod", NewSound);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.SoundEndOfPeriod.Value = NewSound;
 		}
 
 		/// <summary>
-		/// This puts the default sound into the control only. The store key matches the one
-		/// ssBuzzer_SoundChanged writes.
+		/// This puts the default sound into the control, whose SoundChanged handler stores it.
 		/// </summary>
-		private void ssBuzzer_DefaultClicked(ref MD.Options.SoundSelect sender)
+		private void ssBuzzer_DefaultClicked(ref GALRARIX.Options.SoundSelect sender)
 		{
-			ssBuzzer.Sound = PageOptionStore.get_SoundDefault("Buzzer");
+			ssBuzzer.Sound = new ScoreboardOptions().SoundBuzzer.Value;
 		}
 
 		/// <summary>
-		/// This puts the default sound into the control only. The store key matches the one
-		/// ssEndOfPeriod_SoundChanged writes.
+		/// This puts the default sound into the control, whose SoundChanged handler stores it.
 		/// </summary>
-		private void ssEndOfPeriod_DefaultClicked(ref MD.Options.SoundSelect sender)
+		private void ssEndOfPeriod_DefaultClicked(ref GALRARIX.Options.SoundSelect sender)
 		{
-			ssEndOfPeriod.Sound = PageOptionStore.get_SoundDefault("EndOfPeriod");
+			ssEndOfPeriod.Sound = new ScoreboardOptions().SoundEndOfPeriod.Value;
 		}
 
+		/// <summary>
+		/// The title is the message of the top display, which then shows the message.
+		/// </summary>
 		private void tsTitle_TextChanged(object sender, EventArgs e)
 		{
-			PageOptionStore.set_Text("Title", tsTitle.Text);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.TopDisplayContent.Message.Value = tsTitle.Text;
+			Options.TopDisplayContent.ShowContentItem.Value = GALRARIX.OptionsModular.ContentDisplayOption.ContentItemEnum.Message;
 		}
 
 		private void tsPeriodHalf_TextChanged(object sender, EventArgs e)
 		{
-			PageOptionStore.set_Text("PeriodHalf", tsPeriodHalf.Text);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.TextPeriod.Value = tsPeriodHalf.Text;
 		}
 
-		private void dsDigitType_DigitTypeChanged(ref MD.Options.DigitTypeSelect sender, MD.LED.LEDTypeEnum NewSetting)
+		private void dsDigitType_DigitTypeChanged(ref GALRARIX.Options.DigitTypeSelect sender, GALRARIX.LED.LEDTypeEnum NewSetting)
 		{
-			PageOptionStore.set_DigitType("DigitType", NewSetting);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.DigitType.Value = NewSetting;
 		}
 
-		private void tsPeriodLength_TimeChanged(ref MD.Options.TimeSelect sender, TimeSpan NewTime)
+		private void tsPeriodLength_TimeChanged(ref GALRARIX.Options.TimeSelect sender, TimeSpan NewTime)
 		{
-			PageOptionStore.set_Time("PeriodLength", NewTime);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.TimePeriodLength.Value = NewTime;
 		}
 
 		private void chkShowControlScreen_CheckStateChanged(object sender, EventArgs e)
@@ -3054,39 +3355,40 @@ namespace Basketball_Scoreboard_Standard
 
 		/// <summary>
 		/// Click fires after the box has toggled, so the state read here is the new one. Only
-		/// checking the box asks for the licence. When the licence is refused, the box is unchecked
-		/// before saving, so the store records 0 rather than 1.
+		/// checking the box asks for the licence, and only while the control screen is not
+		/// already shown. When the licence is refused, the box is unchecked again.
 		/// </summary>
 		private void chkShowControlScreen_Click(object sender, EventArgs e)
 		{
-			if (chkShowControlScreen.CheckState == CheckState.Checked)
+			if (chkShowControlScreen.CheckState == CheckState.Checked && !Scoreboard.IsControlScreenEnabled())
 			{
-				string featureName = "Control Screen";
-				if (modScoreboard.MyReg.FeatureEnable(1004L, ref featureName) == MD.Registration.RegMain.FeatureStateReturn.Disable)
+				if (Scoreboard.RegistrationFeatureEnable(BasketballScoreboardStandard.LicensedFeatureTypeEnum.ControlScreen, this) == GALRARIX.Registration.RegMain.FeatureStateReturn.Disable)
 				{
 					chkShowControlScreen.CheckState = CheckState.Unchecked;
 				}
 			}
-			// This runs on every click, after any revert, so the store always matches what the box
-			// finally shows.
-			PageOptionStore.set_Text("ShowControlScreen", Conversions.ToString((int)chkShowControlScreen.CheckState));
 		}
 
 		/// <summary>
-		/// This writes straight into modScoreboard.m_oRemoteOptions, saves it to the registry and
+		/// This writes straight into the scoreboard's interactive options, saves them and
 		/// reconfigures the running server at once. Remote credentials and port therefore take
 		/// effect before OK, and Cancel does not revert them.
 		/// </summary>
 		private void roRemote_ConfigChanged()
 		{
+			if (m_Loading)
+			{
+				return;
+			}
 			RemoteOptions remoteConfig = roRemote;
-			string programName = "Basketball Scoreboard Standard";
-			RemoteConfigToOptions(ref remoteConfig, ref modScoreboard.m_oRemoteOptions, ref programName);
+			RemoteConfigToOptions(ref remoteConfig, Scoreboard.InteractiveOptions.WebRemoteOptions);
 			roRemote = remoteConfig;
-			frmScoreboard scoreboard = MyProject.Forms.frmScoreboard;
-			HttpRemoteServer remoteServer = scoreboard.m_oRemoteServer;
-			scoreboard.RemoteConfigureServerFromOptions(ref remoteServer, ref modScoreboard.m_oRemoteOptions);
-			scoreboard.m_oRemoteServer = remoteServer;
+			Scoreboard.WebRemoteServerManager.MakeServerUseOptions();
+			Scoreboard.InteractiveOptionsSave();
+			// A new port or login may have restarted the server elsewhere.
+			remoteConfig = roRemote;
+			RemoteServerToConfigRunningState(ref remoteConfig);
+			roRemote = remoteConfig;
 		}
 
 		/// <summary>
@@ -3096,76 +3398,71 @@ namespace Basketball_Scoreboard_Standard
 		/// </summary>
 		private void roRemote_RunningChanged(bool NewRunning)
 		{
+			if (m_Loading)
+			{
+				return;
+			}
 			if (NewRunning)
 			{
-				string featureName = "Web Remote";
-				if (modScoreboard.MyReg.FeatureEnable(1062L, ref featureName) == MD.Registration.RegMain.FeatureStateReturn.Disable)
+				if (Scoreboard.RegistrationFeatureEnable(BasketballScoreboardStandard.LicensedFeatureTypeEnum.WebRemote, this) == GALRARIX.Registration.RegMain.FeatureStateReturn.Disable)
 				{
 					NewRunning = false;
 				}
 			}
-			frmScoreboard scoreboard = MyProject.Forms.frmScoreboard;
-			HttpRemoteServer remoteServer = scoreboard.m_oRemoteServer;
-			string programName = "Basketball Scoreboard Standard";
-			scoreboard.RemoteSetServerRunning(NewRunning, ref remoteServer, ref modScoreboard.m_oRemoteOptions, ref programName);
-			scoreboard.m_oRemoteServer = remoteServer;
-			// The scoreboard form and its server are fetched again because RemoteSetServerRunning
-			// may replace the server through its ref argument. The control must then show the
-			// state of the instance that is actually stored.
-			scoreboard = MyProject.Forms.frmScoreboard;
-			remoteServer = scoreboard.m_oRemoteServer;
+			Scoreboard.InteractiveOptions.WebRemoteOptions.Running.Value = NewRunning;
+			Scoreboard.WebRemoteServerManager.MakeServerUseOptions();
+			Scoreboard.InteractiveOptionsSave();
 			RemoteOptions remoteConfig = roRemote;
 			// Only Running and LocalEndPoint are refreshed. Username, password and port as typed
 			// in the control are left as they are.
-			RemoteServerToConfigRunningState(ref remoteServer, ref remoteConfig);
+			RemoteServerToConfigRunningState(ref remoteConfig);
 			roRemote = remoteConfig;
-			scoreboard.m_oRemoteServer = remoteServer;
 			// This compares the requested state with what the server really reached, for example
 			// when the port is busy. It stays silent when the licence refused the start, because
 			// NewRunning is already false then.
-			if (NewRunning && !MyProject.Forms.frmScoreboard.m_oRemoteServer.Running)
+			if (NewRunning && !Scoreboard.WebRemoteServerManager.Running)
 			{
 				Interaction.MsgBox("The server failed to start.  Try changing the port or selecting Auto.", MsgBoxStyle.Exclamation, Application.ProductName);
 			}
 		}
 
 		/// <summary>
-		/// Port and PortAuto are stored as text. The whole remote store is saved under the program
-		/// name on every change, not only on OK.
+		/// The login and the port as the control shows them go into the web remote options.
 		/// </summary>
-		private void RemoteConfigToOptions(ref RemoteOptions RemoteConfig, ref MD.Options.OptionStore RemoteOptions, ref string ProgramName)
+		private void RemoteConfigToOptions(ref RemoteOptions RemoteConfig, HttpRemoteServerOption RemoteOptions)
 		{
-			RemoteOptions.set_Text("RemoteUsername", RemoteConfig.Username);
-			RemoteOptions.set_Text("RemotePassword", RemoteConfig.Password);
-			RemoteOptions.set_Text("RemotePort", Conversions.ToString(RemoteConfig.Port));
-			RemoteOptions.set_Text("RemotePortAuto", Conversions.ToString(RemoteConfig.PortAuto));
-			RemoteOptions.SaveToRegistry(ProgramName);
+			RemoteOptions.Username.Value = RemoteConfig.Username;
+			RemoteOptions.Password.Value = RemoteConfig.Password;
+			RemoteOptions.Port.Value = RemoteConfig.Port;
+			RemoteOptions.PortAuto.Value = RemoteConfig.PortAuto;
 		}
 
 		/// <summary>
-		/// This copies every remote setting from the server into the control, and the running state
-		/// and endpoint come last.
+		/// This copies every remote setting from the web remote options into the control, and the
+		/// server's running state and endpoint come last.
 		/// </summary>
-		private void RemoteServerToConfig(ref HttpRemoteServer RemoteServer, ref RemoteOptions RemoteConfig)
+		private void RemoteServerToConfig(ref RemoteOptions RemoteConfig)
 		{
-			RemoteConfig.Username = RemoteServer.BasicAuthUsername;
-			RemoteConfig.Password = RemoteServer.BasicAuthPassword;
-			RemoteConfig.PortAuto = RemoteServer.PortAuto;
-			RemoteConfig.Port = RemoteServer.Port;
-			RemoteServerToConfigRunningState(ref RemoteServer, ref RemoteConfig);
+			HttpRemoteServerOption TheOptions = Scoreboard.InteractiveOptions.WebRemoteOptions;
+			RemoteConfig.Username = TheOptions.Username.Value;
+			RemoteConfig.Password = TheOptions.Password.Value;
+			RemoteConfig.PortAuto = TheOptions.PortAuto.Value;
+			RemoteConfig.Port = TheOptions.Port.Value;
+			RemoteServerToConfigRunningState(ref RemoteConfig);
 		}
 
-		private void RemoteServerToConfigRunningState(ref HttpRemoteServer RemoteServer, ref RemoteOptions RemoteConfig)
+		private void RemoteServerToConfigRunningState(ref RemoteOptions RemoteConfig)
 		{
-			RemoteConfig.Running = RemoteServer.Running;
-			RemoteConfig.LocalEndPoint = RemoteServer.LocalEndPoint;
+			RemoteConfig.Running = Scoreboard.WebRemoteServerManager.Running;
+			RemoteConfig.LocalEndPoint = Scoreboard.WebRemoteServerManager.LocalEndPoint;
 		}
 
+		/// <summary>
+		/// The profile always keeps the size and position of the screens: there is nothing to
+		/// store, and the box is disabled on Load.
+		/// </summary>
 		private void chkSaveWindowState_Click(object sender, EventArgs e)
 		{
-			// The value is saved as the CheckState integer, matching how frmOptions_Load parses it
-			// back.
-			PageOptionStore.set_Text("SaveWindowState", Conversions.ToString((int)chkSaveWindowState.CheckState));
 		}
 
 		/// <summary>
@@ -3186,63 +3483,96 @@ namespace Basketball_Scoreboard_Standard
 
 		private void tsBonus_TextChanged(object sender, EventArgs e)
 		{
-			PageOptionStore.set_Text("Bonus", tsBonus.Text);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.TextBonus.Value = tsBonus.Text;
 		}
 
 		private void tsPossession_TextChanged(object sender, EventArgs e)
 		{
-			PageOptionStore.set_Text("Possession", tsPossession.Text);
+			if (m_Loading)
+			{
+				return;
+			}
+			Options.TextPossession.Value = tsPossession.Text;
 		}
 
 		/// <summary>
-		/// These are fixed literals, not store defaults. The store picks them up through each
-		/// control's TextChanged handler. Answering No changes nothing.
+		/// The three texts go back to their defaults, and each control's TextChanged handler stores
+		/// them. Answering No changes nothing.
 		/// </summary>
 		private void btnResetAllText_Click(object sender, EventArgs e)
 		{
 			if (Interaction.MsgBox("Are you sure you want to reset all text?", MsgBoxStyle.YesNo | MsgBoxStyle.Question, "Reset All Text?") == MsgBoxResult.Yes)
 			{
-				tsPeriodHalf.Text = "Period";
-				tsBonus.Text = "BONUS";
-				tsPossession.Text = "POSS";
+				ScoreboardOptions DefaultOptions = new ScoreboardOptions();
+				tsPeriodHalf.Text = DefaultOptions.TextPeriod.Value;
+				tsBonus.Text = DefaultOptions.TextBonus.Value;
+				tsPossession.Text = DefaultOptions.TextPossession.Value;
 			}
 		}
 
 		/// <summary>
-		/// All three video slots share one licence rule in VideoMediaChanging.
+		/// All three video slots share one rule in VideoMediaChanging.
 		/// </summary>
-		private void msVideo1_MediaChanging(ref MD.Options.MediaSelect sender, string NewMedia, ref bool Cancel)
+		private void msVideo1_MediaChanging(ref GALRARIX.Options.MediaSelect sender, string NewMedia, ref bool Cancel)
 		{
-			VideoMediaChanging(sender, NewMedia, ref Cancel);
+			VideoMediaChanging(1, sender, NewMedia, ref Cancel);
 		}
 
-		private void msVideo2_MediaChanging(ref MD.Options.MediaSelect sender, string NewMedia, ref bool Cancel)
+		private void msVideo2_MediaChanging(ref GALRARIX.Options.MediaSelect sender, string NewMedia, ref bool Cancel)
 		{
-			VideoMediaChanging(sender, NewMedia, ref Cancel);
+			VideoMediaChanging(2, sender, NewMedia, ref Cancel);
 		}
 
-		private void msVideo3_MediaChanging(ref MD.Options.MediaSelect sender, string NewMedia, ref bool Cancel)
+		private void msVideo3_MediaChanging(ref GALRARIX.Options.MediaSelect sender, string NewMedia, ref bool Cancel)
 		{
-			VideoMediaChanging(sender, NewMedia, ref Cancel);
+			VideoMediaChanging(3, sender, NewMedia, ref Cancel);
 		}
 
 		/// <summary>
 		/// The licence is checked only when a slot goes from no video to some video after loading
 		/// has finished. Replacing one video with another, or clearing a slot, never checks. While
 		/// m_Loading is true, saved videos are shown without any prompt. CompareString treats null
-		/// as empty, so a null Media counts as no video.
+		/// as empty, so a null Media counts as no video. The video is the first of the queue
+		/// "Video N", which is made when a video is given and there is none.
 		/// </summary>
-		private void VideoMediaChanging(MD.Options.MediaSelect sender, string NewMedia, ref bool Cancel)
+		private void VideoMediaChanging(int VideoNumber, GALRARIX.Options.MediaSelect sender, string NewMedia, ref bool Cancel)
 		{
-			if (!m_Loading && Operators.CompareString(sender.Media, "", false) == 0 && Operators.CompareString(NewMedia, "", false) != 0)
+			if (m_Loading)
 			{
-				string featureName = "Videos";
-				if (modScoreboard.MyReg.FeatureEnable(1187L, ref featureName) == MD.Registration.RegMain.FeatureStateReturn.Disable)
+				return;
+			}
+			if (Operators.CompareString(sender.Media, "", false) == 0 && Operators.CompareString(NewMedia, "", false) != 0)
+			{
+				if (Scoreboard.RegistrationFeatureEnable(BasketballScoreboardStandard.LicensedFeatureTypeEnum.Videos, this) == GALRARIX.Registration.RegMain.FeatureStateReturn.Disable)
 				{
 					// Setting Cancel makes the control keep its previous media.
 					Cancel = true;
+					return;
 				}
 			}
+			bool HaveVideo = Operators.CompareString(NewMedia, "", false) != 0;
+			GALRARIX.OptionsModular.VideoPlayerOptionVideoQueue TheQueue = GetVideoQueue(VideoNumber, HaveVideo);
+			if (TheQueue is null)
+			{
+				return;
+			}
+			if (!HaveVideo)
+			{
+				if (TheQueue.Videos.Count > 0)
+				{
+					TheQueue.Videos.RemoveAt(0);
+				}
+				return;
+			}
+			if (TheQueue.Videos.Count == 0)
+			{
+				TheQueue.Videos.Add(new GALRARIX.OptionsModular.VideoPlayerOptionVideo());
+			}
+			TheQueue.Videos[0].VideoFile.Value = NewMedia;
 		}
 	}
 }
