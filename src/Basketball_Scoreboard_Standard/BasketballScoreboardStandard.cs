@@ -274,7 +274,7 @@ namespace Basketball_Scoreboard_Standard
 
         private GALRARIX.TimeComponents.TimeOfDay m_oTimeOfDay = new GALRARIX.TimeComponents.TimeOfDay();
 
-        private GALRARIX.ScoreboardComponentsGeneric.EnumValueGeneric<MainClockSourceEnum> _m_oMainClockSource = new GALRARIX.ScoreboardComponentsGeneric.EnumValueGeneric<MainClockSourceEnum>();
+        private GALRARIX.ScoreboardComponentsGeneric.EnumValueGeneric<MainClockSourceEnum> _m_oMainClockSource;
 
         private GALRARIX.ScoreboardComponentsGeneric.EnumValueGeneric<MainClockSourceEnum> m_oMainClockSource
         {

@@ -5,15 +5,15 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using MD.Common;
-using MD.LED;
-using MD.NumberComponents;
-using MD.OptionsModular;
-using MD.OptionsModularUI;
-using MD.PossessionComponents;
-using MD.ScoreboardComponentsGeneric;
-using MD.Stretch;
-using MD.TimeComponents;
+using GALRARIX.Common;
+using GALRARIX.LED;
+using GALRARIX.NumberComponents;
+using GALRARIX.OptionsModular;
+using GALRARIX.OptionsModularUI;
+using GALRARIX.PossessionComponents;
+using GALRARIX.ScoreboardComponentsGeneric;
+using GALRARIX.Stretch;
+using GALRARIX.TimeComponents;
 
 namespace Basketball_Scoreboard_Standard {
     internal class DisplayScreen : ScoreboardScreenControlBase {
@@ -58,9 +58,9 @@ namespace Basketball_Scoreboard_Standard {
         //The scoreboard possessing this control
         private BasketballScoreboardStandard m_oScoreboard;
         //The Stretch that handles the scaling of this control's contents for displaying the scoreboard in varying sizes.
-        private MD.Stretch.Stretch m_oStretch;
+        private GALRARIX.Stretch.Stretch m_oStretch;
         //Covers updates to the form's layout while the form is being modified
-        private MD.Common.RedrawCover m_oCover;
+        private GALRARIX.Common.RedrawCover m_oCover;
 
         //Controls the source of the main clock
         private SourceSelector<BasketballScoreboardStandard.MainClockSourceEnum, MainClockSourceOption> m_oMainClockSourceSelector;
@@ -77,21 +77,21 @@ namespace Basketball_Scoreboard_Standard {
         //Handles period number
         private NumberHandler m_oPeriodHandler;
         //Handles game possession
-        private MD.PossessionComponents.PossessionHandler m_oGamePossessionHandler;
+        private GALRARIX.PossessionComponents.PossessionHandler m_oGamePossessionHandler;
         //Watches for changes to the created-by information
         private SourceGenericWatcher<string> m_oCreatedByWatcher;
         //Handles external control of the video player
-        private MD.Common.VideoPlayer.ExternalController m_oVideoPlayerController;
+        private GALRARIX.Common.VideoPlayer.ExternalController m_oVideoPlayerController;
 
         //Handles applying files to controls
         private FileOptionApplierList m_oFileOptionAppliers;
 
         //Manages auto-sizing the title bar text
-        private MD.Common.TextAutoSize m_oAutoSizeTeamNames;
+        private GALRARIX.Common.TextAutoSize m_oAutoSizeTeamNames;
         //Manages auto-sizing the period text
-        private MD.Common.TextAutoSize m_oAutoSizePeriod;
+        private GALRARIX.Common.TextAutoSize m_oAutoSizePeriod;
         //Manages auto-sizing the indicator text
-        private MD.Common.TextAutoSize m_oAutoSizeBonusIndicators;
+        private GALRARIX.Common.TextAutoSize m_oAutoSizeBonusIndicators;
 
         //Track the size to which this container is being resized by code
         private Size m_CodeResizingSize;
@@ -694,7 +694,7 @@ namespace Basketball_Scoreboard_Standard {
             m_oRightBonusWatcher = new SourceGenericWatcher<bool>();
             m_oRightBonusWatcher.DataChanged += m_oRightBonusWatcher_DataChanged;
             m_oPeriodHandler = new NumberHandler(true, false);
-            m_oGamePossessionHandler = new MD.PossessionComponents.PossessionHandler();
+            m_oGamePossessionHandler = new GALRARIX.PossessionComponents.PossessionHandler();
             m_oGamePossessionHandler.UpdateDisplay += m_oGamePossessionHandler_UpdateDisplay;
             m_oGamePossessionHandler.ValueChanged += m_oGamePossessionHandler_ValueChanged;
             m_oCreatedByWatcher = new SourceGenericWatcher<string>();
@@ -713,7 +713,7 @@ namespace Basketball_Scoreboard_Standard {
             // Stretch records the designer-time properties of every child right here. Controls
             // added after this call are not part of the recorded layout that later stretches scale
             // from.
-            m_oStretch = new MD.Stretch.Stretch(ref StretchedControl, ref StretchExclusions);
+            m_oStretch = new GALRARIX.Stretch.Stretch(ref StretchedControl, ref StretchExclusions);
             m_oStretch.RecordProps();
             Control CoveredControl = this;
             m_oCover = new RedrawCover(ref CoveredControl);

@@ -120,6 +120,21 @@ namespace Basketball_Scoreboard_Standard
 			}
 		}
 
+		/// <summary>
+		/// The selectors start from the scoreboard's current values, and the period time ones
+		/// follow whether the main clock may be set.
+		/// </summary>
+		private void frmCorrection_Load(object sender, System.EventArgs e)
+		{
+			m_oCanSetMainClockWatcher.Source = m_oScoreboard.CanSetMainClock;
+			m_oTextAutoSizeTeamNames = new GALRARIX.Common.TextAutoSize(false, lblLeftTeamName, lblRightTeamName);
+			ApplyOptions();
+			NumberContainerControllerToNumberSelect(m_oScoreboard.Team1ScoreController, nsLeftScore);
+			NumberContainerControllerToNumberSelect(m_oScoreboard.Team2ScoreController, nsRightScore);
+			NumberContainerControllerToNumberSelect(m_oScoreboard.PeriodController, nsPeriod);
+			ts2PeriodTime.Time = m_oScoreboard.PeriodTime.CurrentTime;
+		}
+
 		private void btnLeftScoreSet_Click(object sender, System.EventArgs e)
 		{
 			SetForNumberSelect(m_oScoreboard.Team1ScoreController, nsLeftScore);

@@ -1,15 +1,40 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using BSE = Basketball_Scoreboard_Standard_Events;
-using BSO = Basketball_Scoreboard_Standard_Options;
-using GALRARIX.M;
 
 namespace Basketball_Scoreboard_Standard
 {
     internal partial class frmDisplayScreen : GALRARIX.Scoreboard.BaseScoreboardForm
     {
         const string SCREEN_NAME = "Display Screen";
+
+        /// <summary>
+        /// The profile opens the screen with the scoreboard it shows. The handlers are attached
+        /// before InitializeComponent, as on the other screens.
+        /// </summary>
+        public frmDisplayScreen(BasketballScoreboardStandard Scoreboard)
+        {
+            Activated += frmDisplayScreen_Activated;
+            Deactivate += frmDisplayScreen_Deactivate;
+            Disposed += frmDisplayScreen_Disposed;
+            FormClosed += frmDisplayScreen_FormClosed;
+            FormClosing += frmDisplayScreen_FormClosing;
+            KeyDown += frmDisplayScreen_KeyDown;
+            KeyUp += frmDisplayScreen_KeyUp;
+            Shown += frmDisplayScreen_Shown;
+            CodeResizingChanged += frmDisplayScreen_CodeResizingChanged;
+            InitializeComponent();
+            m_oCover.Target = this;
+            Text = SCREEN_NAME + " - " + Scoreboard.ProgramName;
+            m_oScoreboard = Scoreboard;
+            m_oVideoPlayerController = Scoreboard.VideoPlayerController;
+            m_oFileOptionAppliers.Add(new GALRARIX.OptionsModularUI.FileOptionApplier(Scoreboard.Options.PictureBackgroundPictureDisplayScreen, delegate (GALRARIX.OptionsModularUI.FileOptionApplier sender, string TheUseFilePath)
+            {
+                // The picture is read into memory, so the file is not kept open.
+                BackgroundImage = System.IO.File.Exists(TheUseFilePath) ? System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(TheUseFilePath))) : null;
+            }));
+            ApplyOptions();
+        }
 
         /// <summary>
         /// Setting this property moves the OptionsChanged subscription to the new scoreboard.
