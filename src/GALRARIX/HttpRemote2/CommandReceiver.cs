@@ -1,3 +1,4 @@
+using System.Net;
 using GALRARIX.HttpConnection;
 
 namespace GALRARIX.HttpRemote2
@@ -23,5 +24,15 @@ namespace GALRARIX.HttpRemote2
         }
 
         protected internal abstract void Execute(HttpServerContext Context);
+
+        /// <summary>
+        /// Answers a command whose parameters are missing or wrong with 400 and the reason.
+        /// </summary>
+        protected static void SendBadRequest(HttpServerContext Context, string Message)
+        {
+            Context.Response.StatusCode = HttpStatusCode.BadRequest;
+            Context.Response.Body = Message;
+            Context.Response.Send();
+        }
     }
 }

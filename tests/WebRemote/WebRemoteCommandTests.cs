@@ -1,0 +1,132 @@
+using System;
+using System.Net;
+using System.Threading;
+using GALRARIX.HttpRemote2;
+using GALRARIX.NumberComponents;
+using GALRARIX.TimeComponents;
+using Xunit;
+
+namespace BasketballScoreboardStandard.Tests.WebRemote
+{
+    public class WebRemoteCommandTests : IDisposable
+    {
+        private readonly HttpRemoteServer m_oServer;
+
+        public WebRemoteCommandTests()
+        {
+            // No UI thread here: requests are answered on the listener thread.
+            SynchronizationContext.SetSynchronizationContext(null);
+            m_oServer = new HttpRemoteServer { Host = "127.0.0.1", PortAuto = true, PortAutoPreferred = 0 };
+        }
+
+        public void Dispose()
+        {
+            m_oServer.Stop();
+        }
+
+        private HttpStatusCode Post(string PathAndQuery)
+        {
+            var Request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + m_oServer.LocalEndPoint.Port + PathAndQuery);
+            Request.Method = "POST";
+            Request.ContentLength = 0;
+            try
+            {
+                using (var Response = (HttpWebResponse)Request.GetResponse())
+                {
+                    return Response.StatusCode;
+                }
+            }
+            catch (WebException ex) when (ex.Response != null)
+            {
+                using (var Response = (HttpWebResponse)ex.Response)
+                {
+                    return Response.StatusCode;
+                }
+            }
+        }
+
+        [Fact]
+        public void NumberCommandGoesThroughTheControllerAndItsHandlers()
+        {
+            var Score = new NumberContainer(0, 0, 199);
+            new CommandReceiverNumber(m_oServer, "team-1-score", Score.GetExternalController());
+            m_oServer.Start();
+
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/team-1-score?action=change&value=3"));
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/team-1-score?action=change&value=-1"));
+            Assert.Equal(2, Score.Value);
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/team-1-score?action=clear"));
+            Assert.True(Score.IsEmpty);
+            Assert.Equal(HttpStatusCode.BadRequest, Post("/command/team-1-score?action=set&value=x"));
+            Assert.True(Score.IsEmpty);
+
+            Score.ExternalSetValue += (NumberContainer sender, ref long TheValue, ref bool Cancel) => Cancel = true;
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/team-1-score?action=set&value=40"));
+            Assert.True(Score.IsEmpty);
+        }
+
+        [Fact]
+        public void TimeCommandSetsChangesAndStartsTheClock()
+        {
+            var PeriodClock = new Clock();
+            new CommandReceiverTime(m_oServer, "period-time", PeriodClock.GetExternalController());
+            m_oServer.Start();
+
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/period-time?action=set&value=90.5"));
+            Assert.Equal(TimeSpan.FromSeconds(90.5), PeriodClock.CurrentTime);
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/period-time?action=change&value=-60"));
+            Assert.Equal(TimeSpan.FromSeconds(30.5), PeriodClock.CurrentTime);
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/period-time?action=start-stop"));
+            Assert.True(PeriodClock.Running);
+            Assert.Equal(HttpStatusCode.BadRequest, Post("/command/period-time?action=rewind"));
+        }
+
+        [Fact]
+        public void ManagerStartsAndStopsTheServerFromTheOptions()
+        {
+            var Options = new HttpRemoteServerOption();
+            Options.PortAutoPreferred.Value = 0;
+            Options.Running.Value = true;
+            var Manager = new HttpRemoteServerManager(m_oServer, Options);
+            int Saves = 0;
+            Manager.SaveOptions += sender => Saves++;
+
+            Manager.MakeServerUseOptions();
+            Assert.True(Manager.Running);
+            new CommandReceiverActionExecute(m_oServer, "new-game", () => { });
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/new-game"));
+
+            Options.Running.Value = false;
+            Manager.MakeServerUseOptions();
+            Assert.False(Manager.Running);
+            Assert.Null(Manager.LocalEndPoint);
+            Assert.Equal(0, Saves);
+        }
+
+        [Fact]
+        public void ManagerTurnsRunningOffAndAsksToSaveWhenTheServerFailsToStart()
+        {
+            var Taken = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            Taken.Start();
+            try
+            {
+                var Options = new HttpRemoteServerOption();
+                Options.PortAuto.Value = false;
+                Options.Port.Value = ((IPEndPoint)Taken.LocalEndpoint).Port;
+                Options.Running.Value = true;
+                var Manager = new HttpRemoteServerManager(m_oServer, Options);
+                int Saves = 0;
+                Manager.SaveOptions += sender => Saves++;
+
+                Manager.MakeServerUseOptions();
+                Assert.False(Manager.Running);
+                Assert.False(Options.Running.Value);
+                Assert.Equal(1, Saves);
+            }
+            finally
+            {
+                Taken.Stop();
+            }
+        }
+    }
+}
