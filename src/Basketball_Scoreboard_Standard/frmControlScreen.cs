@@ -9,12 +9,17 @@ namespace Basketball_Scoreboard_Standard
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using Microsoft.VisualBasic.PowerPacks;
-    using MD.Common;
-    using MD.LED;
-    using MD.Options;
+    using GALRARIX.Common;
+    using GALRARIX.LED;
+    using GALRARIX.NumberComponents;
+    using GALRARIX.Options;
+    using GALRARIX.OptionsModularUI;
+    using GALRARIX.PossessionComponents;
+    using GALRARIX.ScoreboardComponentsGeneric;
+    using GALRARIX.TimeComponents;
 
     [Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
-    internal class frmController : Form
+    internal class frmControlScreen : GALRARIX.Scoreboard.BaseScoreboardForm
     {
 
         /// <summary>
@@ -22,19 +27,96 @@ namespace Basketball_Scoreboard_Standard
         /// designer code creates and sizes the controls. The cover is also created first, because
         /// it needs the form itself and not its children.
         /// </summary>
-        public frmController()
+        public frmControlScreen(BasketballScoreboardStandard Scoreboard)
         {
-            FormClosed += frmController_FormClosed;
-            FormClosing += frmController_FormClosing;
-            KeyDown += frmController_KeyDown;
-            KeyUp += frmController_KeyUp;
-            Load += frmController_Load;
-            SizeChanged += frmController_SizeChanged;
+            FormClosed += frmControlScreen_FormClosed;
+            FormClosing += frmControlScreen_FormClosing;
+            KeyDown += frmControlScreen_KeyDown;
+            KeyUp += frmControlScreen_KeyUp;
+            Shown += frmControlScreen_Shown;
+            Deactivate += frmControlScreen_Deactivate;
+            Disposed += frmControlScreen_Disposed;
+            SizeChanged += frmControlScreen_SizeChanged;
+            CodeResizingChanged += frmControlScreen_CodeResizingChanged;
             PreviewKeyDown += ArrowKeys_PreviewKeyDown;
             Control coverTarget = this;
             // RedrawCover takes its target by ref, so the form is passed through a local variable.
-            m_oCover = new MD.Common.RedrawCover(ref coverTarget);
+            m_oCover = new GALRARIX.Common.RedrawCover(ref coverTarget);
+            m_oMainClockSourceSelector = new SourceSelector<BasketballScoreboardStandard.MainClockSourceEnum, MainClockSourceOption>(ApplyMainClockSource);
+            m_oMainClockHandler = new TimeHandler(TimeHandler.TimeModeEnum.MinutesSeconds, TimeHandler.TimeChangeUnitEnum.Minutes, TimeHandler.TimeChangeEntryModeEnum.MultiDigit);
+            m_oScoreHomeHandler = new NumberHandler(true, false);
+            m_oScoreVisitorHandler = new NumberHandler(true, false);
+            m_oPeriodHandler = new NumberHandler(true, false);
+            m_oGamePossessionHandler = new PossessionHandler();
+            m_oGamePossessionHandler.UpdateDisplay += m_oGamePossessionHandler_UpdateDisplay;
+            m_oGamePossessionHandler.ValueChanged += m_oGamePossessionHandler_ValueChanged;
             InitializeComponent();
+
+            // Everything below needs the controls made by InitializeComponent.
+            m_oScoreboard = Scoreboard;
+            m_oScoreboard.RegisterWeakReference(this);
+            Text = SCREEN_NAME + " - " + m_oScoreboard.ProgramName;
+
+            // Initialize the Stretching procedures. This keeps all controls 
+            // proportionately scaling with the form when it's resized. It records the designer
+            // layout here, before the profile gives the form its kept size.
+            Control stretchTarget = this;
+            // A null exclusion collection means no control is left out of stretching.
+            Microsoft.VisualBasic.Collection stretchExclusions = null;
+            // Stretch takes the form and the exclusions by ref, hence the locals.
+            m_oStretch = new GALRARIX.Stretch.Stretch(ref stretchTarget, ref stretchExclusions);
+            // Next line is required so that the Stretch operations load the 
+            // location and size values from the _controls_, not the form.
+            m_oStretch.RecordProps();
+            // Initialize text sizers
+            tasTitle = new GALRARIX.Common.TextAutoSize(true, lblTitle);
+            tasBonus = new GALRARIX.Common.TextAutoSize(false, lblBonus);
+            tasPossession = new GALRARIX.Common.TextAutoSize(false, lblPoss);
+            tasPeriod = new GALRARIX.Common.TextAutoSize(false, lblPeriod);
+            tasTeamNames = new GALRARIX.Common.TextAutoSize(false, lblTeamNameHome, lblTeamNameVisitor);
+
+            // The LEDs show the scoreboard's values and take keys as on the display screen.
+            m_oMainClockSourceSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.PeriodTime,
+                new MainClockSourceOption(m_oScoreboard.PeriodTimeFormatted, m_oScoreboard.PeriodTimeController, "Game Clock", m_oScoreboard.PeriodTime, MainClockSourceOption.ConstantRunningStateEnum.None));
+            m_oMainClockSourceSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.Timeout,
+                new MainClockSourceOption(m_oScoreboard.TimeoutTimeFormatted, null, "Timeout", m_oScoreboard.TimeoutTime, MainClockSourceOption.ConstantRunningStateEnum.None));
+            m_oMainClockSourceSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.TimeOfDay,
+                new MainClockSourceOption(m_oScoreboard.TimeOfDay, null, "Time of Day", null, MainClockSourceOption.ConstantRunningStateEnum.None));
+            m_oMainClockSourceSelector.CurrentSourceSource = m_oScoreboard.MainClockSource;
+            m_oMainClockHandler.AddLEDTime(ref _ledtPeriodTime);
+            m_oScoreHomeHandler.Source = m_oScoreboard.Team1ScoreFormatted;
+            m_oScoreHomeHandler.Controller = m_oScoreboard.Team1ScoreController;
+            m_oScoreHomeHandler.AddLEDNumber(ref _lednScoreHome);
+            m_oScoreVisitorHandler.Source = m_oScoreboard.Team2ScoreFormatted;
+            m_oScoreVisitorHandler.Controller = m_oScoreboard.Team2ScoreController;
+            m_oScoreVisitorHandler.AddLEDNumber(ref _lednScoreVisitor);
+            m_oPeriodHandler.Source = m_oScoreboard.PeriodFormatted;
+            m_oPeriodHandler.Controller = m_oScoreboard.PeriodController;
+            m_oPeriodHandler.AddLEDNumber(ref _lednPeriod);
+            m_oGamePossessionHandler.Source = m_oScoreboard.GamePossession;
+            // Arrow keys on a selected LED reach the form too, as on the buttons.
+            ledtPeriodTime.PreviewKeyDown += ArrowKeys_PreviewKeyDown;
+            lednScoreHome.PreviewKeyDown += ArrowKeys_PreviewKeyDown;
+            lednScoreVisitor.PreviewKeyDown += ArrowKeys_PreviewKeyDown;
+            lednPeriod.PreviewKeyDown += ArrowKeys_PreviewKeyDown;
+
+            // The watchers report the current value at once, then each change.
+            WatchSource(m_oScoreboard.Team1Bonus, (bool NewData) => UpdateBonusLight(shpBonusHome, NewData));
+            WatchSource(m_oScoreboard.Team2Bonus, (bool NewData) => UpdateBonusLight(shpBonusVisitor, NewData));
+            WatchSource(m_oScoreboard.TimeoutType, (BasketballScoreboardStandard.TimeoutTypeEnum NewData) => lblTimeout.Visible = NewData != BasketballScoreboardStandard.TimeoutTypeEnum.None);
+            WatchSource(m_oScoreboard.CreatedBy, (string NewData) => lblCreatedBy.Text = NewData);
+            WatchSource(m_oScoreboard.Team1ScoreFormatted, (string NewData) => UpdateScoreUpDown(nudScoreHome, m_oScoreboard.Team1ScoreController));
+            WatchSource(m_oScoreboard.Team2ScoreFormatted, (string NewData) => UpdateScoreUpDown(nudScoreVisitor, m_oScoreboard.Team2ScoreController));
+            WatchSource(m_oScoreboard.CanStartStopMainClock, (bool NewData) => btnStartStopClock.Enabled = NewData);
+            WatchSource(m_oScoreboard.CanResetMainClock, (bool NewData) => btnResetClock.Enabled = NewData);
+            WatchSource(m_oScoreboard.CanSetMainClock, (bool NewData) => btnSetTime.Enabled = NewData);
+            WatchSource(m_oScoreboard.CanToggleTimeOfDay, (bool NewData) => btnGameClock.Enabled = NewData);
+            WatchSource(m_oScoreboard.CanShowScoreboard, (bool NewData) => btnShowSB.Enabled = NewData);
+
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oScoreboard.Options.Team1.Logo, picTeamLogoHome, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation));
+            m_oFileOptionAppliers.Add(new FileOptionApplier(m_oScoreboard.Options.Team2.Logo, picTeamLogoVisitor, FileOptionApplier.PictureBoxPropertyEnum.ImageLocation));
+
+            ApplyOptions();
         }
 
         // Form overrides dispose to clean up the component list.
@@ -66,7 +148,7 @@ namespace Basketball_Scoreboard_Standard
         [DebuggerStepThrough()]
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmController));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmControlScreen));
             this.ShapeContainer1 = new ShapeContainer();
             this.shpBonusVisitor = new OvalShape();
             this.shpBonusHome = new OvalShape();
@@ -86,7 +168,7 @@ namespace Basketball_Scoreboard_Standard
             this.lblPossVisitor = new Label();
             this.lblTeamNameVisitor = new Label();
             this.picTeamLogoVisitor = new PictureBox();
-            this.MyHighlight = new MD.Common.Highlight();
+            this.MyHighlight = new GALRARIX.Common.Highlight();
             this.lednPeriod = new LEDNumber();
             this.btnScoreHomePlus1 = new Button();
             this.btnScoreHomePlus2 = new Button();
@@ -744,7 +826,7 @@ namespace Basketball_Scoreboard_Standard
             this.btnVideo1.Text = "Video 1";
             this.btnVideo1.UseVisualStyleBackColor = false;
             // 
-            // frmController
+            // frmControlScreen
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -798,7 +880,7 @@ namespace Basketball_Scoreboard_Standard
             this.Controls.Add(this.ShapeContainer1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
-            this.Name = "frmController";
+            this.Name = "frmControlScreen";
             this.Text = "Control Screen - Basketball Scoreboard Standard";
             ((System.ComponentModel.ISupportInitialize)(this.picTeamLogoHome)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picTeamLogoVisitor)).EndInit();
@@ -1260,7 +1342,7 @@ namespace Basketball_Scoreboard_Standard
         [AccessedThroughProperty("picTeamLogoVisitor")]
         private PictureBox _picTeamLogoVisitor;
 
-        internal virtual MD.Common.Highlight MyHighlight
+        internal virtual GALRARIX.Common.Highlight MyHighlight
         {
             get
             {
@@ -1273,7 +1355,7 @@ namespace Basketball_Scoreboard_Standard
             }
         }
         [AccessedThroughProperty("MyHighlight")]
-        private MD.Common.Highlight _MyHighlight;
+        private GALRARIX.Common.Highlight _MyHighlight;
 
         internal virtual LEDNumber lednPeriod
         {
@@ -2232,135 +2314,239 @@ namespace Basketball_Scoreboard_Standard
         [AccessedThroughProperty("btnVideo1")]
         private Button _btnVideo1;
 
+        private const string SCREEN_NAME = "Control Screen";
+
         /// <summary>
-        /// The name under which this window's placement is saved, passed to WindowState in Load.
+        /// Null until the designer code has run. SizeChanged checks this field to skip any resize
+        /// that happens in InitializeComponent.
         /// </summary>
-        private const string cWindowName = "Control";
+        private GALRARIX.Stretch.Stretch m_oStretch;
+
+        private GALRARIX.Common.RedrawCover m_oCover;
 
         /// <summary>
-        /// Null until Load runs. SizeChanged checks this field to skip any resize that happens
-        /// during construction.
+        /// Setting this property moves the OptionsChanged subscription to the new scoreboard.
+        /// Assigning null detaches the handler, so a disposed form no longer receives option
+        /// updates.
         /// </summary>
-        private MD.Common.Stretch m_oStretch;
+        private BasketballScoreboardStandard m_oScoreboard
+        {
+            get
+            {
+                return withEventsField_m_oScoreboard;
+            }
 
-        private MD.Common.WindowState m_oWindowState;
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                BasketballScoreboardStandard.OptionsChangedEventHandler handler = m_oScoreboard_OptionsChanged;
+                if (withEventsField_m_oScoreboard is object)
+                {
+                    withEventsField_m_oScoreboard.OptionsChanged -= handler;
+                }
 
-        private MD.Common.RedrawCover m_oCover;
+                withEventsField_m_oScoreboard = value;
+                if (withEventsField_m_oScoreboard is object)
+                {
+                    withEventsField_m_oScoreboard.OptionsChanged += handler;
+                }
+            }
+        }
+
+        private BasketballScoreboardStandard withEventsField_m_oScoreboard = null;
 
         /// <summary>
-        /// The text sizers are created last in Load. SizeChanged checks tasTitle before refreshing
+        /// The DebouncedKeyDown handler follows whichever debounce instance is assigned. The field
+        /// starts with an instance, so key handling works before any options are applied.
+        /// </summary>
+        private GALRARIX.Common.KeyDebounce m_oKeyDebounce
+        {
+            get
+            {
+                return withEventsField_m_oKeyDebounce;
+            }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                GALRARIX.Common.KeyDebounce.DebouncedKeyDownEventHandler handler = m_oKeyDebounce_DebouncedKeyDown;
+                if (withEventsField_m_oKeyDebounce is object)
+                {
+                    withEventsField_m_oKeyDebounce.DebouncedKeyDown -= handler;
+                }
+
+                withEventsField_m_oKeyDebounce = value;
+                if (withEventsField_m_oKeyDebounce is object)
+                {
+                    withEventsField_m_oKeyDebounce.DebouncedKeyDown += handler;
+                }
+            }
+        }
+
+        private GALRARIX.Common.KeyDebounce withEventsField_m_oKeyDebounce = new GALRARIX.Common.KeyDebounce();
+
+        // The handlers and watchers that tie the controls to the scoreboard's values.
+        private SourceSelector<BasketballScoreboardStandard.MainClockSourceEnum, MainClockSourceOption> m_oMainClockSourceSelector;
+        private TimeHandler m_oMainClockHandler;
+        private NumberHandler m_oScoreHomeHandler;
+        private NumberHandler m_oScoreVisitorHandler;
+        private NumberHandler m_oPeriodHandler;
+        private PossessionHandler m_oGamePossessionHandler;
+        private System.Collections.Generic.List<IDisposable> m_oWatchers = new System.Collections.Generic.List<IDisposable>();
+        private FileOptionApplierList m_oFileOptionAppliers = new FileOptionApplierList();
+
+        /// <summary>
+        /// True while the score up-downs are set from the scoreboard, so that they do not send the
+        /// same score back.
+        /// </summary>
+        private bool m_UpdatingScoreUpDowns;
+
+        /// <summary>
+        /// The size when code started resizing the form; the contents are stretched once when it
+        /// ends.
+        /// </summary>
+        private Size m_CodeResizingSize;
+
+        /// <summary>
+        /// The text sizers are created with the stretch. SizeChanged checks tasTitle before refreshing
         /// all of them, so all five must be created together.
         /// </summary>
-        private MD.Common.TextAutoSize tasTitle;
+        private GALRARIX.Common.TextAutoSize tasTitle;
 
-        private MD.Common.TextAutoSize tasBonus;
+        private GALRARIX.Common.TextAutoSize tasBonus;
 
-        private MD.Common.TextAutoSize tasPossession;
+        private GALRARIX.Common.TextAutoSize tasPossession;
 
-        private MD.Common.TextAutoSize tasPeriod;
-        private MD.Common.TextAutoSize tasTeamNames;
+        private GALRARIX.Common.TextAutoSize tasPeriod;
+        private GALRARIX.Common.TextAutoSize tasTeamNames;
         private void btnStartStopClock_Click(object sender, EventArgs e)
         {
-            // Every control action here is forwarded to the scoreboard form, which holds the game
+            // Every control action here is forwarded to the scoreboard, which holds the game
             // state. This form keeps no score, clock or period of its own.
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.PeriodClockStartStop();
+            m_oScoreboard.PeriodTimeController.ToggleRunning();
         }
 
         private void btnResetClock_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.PeriodClockReset();
+            UIHelper.PeriodTimeResetWithConfirm(m_oScoreboard);
         }
 
         private void btnSetTime_Click(object sender, EventArgs e)
         {
             // The scoreboard clock is set from the selector, which allows up to 99 minutes and
             // 59.9 seconds in steps of one tenth.
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.hPeriodTime.Time = tsPeriodTime.Time;
+            m_oScoreboard.PeriodTimeController.SetTime(tsPeriodTime.Time);
         }
 
         private void lblPossHome_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.PossLeft();
+            m_oGamePossessionHandler.ToggleValue(Possession.PossessionEnum.Team1);
         }
 
         private void lblPossVisitor_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.PossRight();
+            m_oGamePossessionHandler.ToggleValue(Possession.PossessionEnum.Team2);
         }
 
         private void lblPoss_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.PossNone();
+            m_oScoreboard.GamePossessionNone();
         }
 
         private void btnScoreHomePlus1_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ScoreHomePlus1();
+            m_oScoreboard.Team1ScoreController.ChangeValue(1L);
         }
 
         private void btnScoreHomePlus2_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ScoreHomePlus2();
+            m_oScoreboard.Team1ScoreController.ChangeValue(2L);
         }
 
         private void btnScoreHomePlus3_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ScoreHomePlus3();
+            m_oScoreboard.Team1ScoreController.ChangeValue(3L);
         }
 
         private void btnPeriodPlus1_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.PeriodPlus1();
+            m_oScoreboard.PeriodController.ChangeValue(1L);
         }
 
         private void btnPeriodMinus1_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.PeriodMinus1();
+            m_oScoreboard.PeriodController.ChangeValue(-1L);
         }
 
         private void btnScoreVisitorPlus1_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ScoreVisitorPlus1();
+            m_oScoreboard.Team2ScoreController.ChangeValue(1L);
         }
 
         private void btnScoreVisitorPlus2_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ScoreVisitorPlus2();
+            m_oScoreboard.Team2ScoreController.ChangeValue(2L);
         }
 
         private void btnScoreVisitorPlus3_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ScoreVisitorPlus3();
+            m_oScoreboard.Team2ScoreController.ChangeValue(3L);
         }
 
         private void shpBonusHome_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.BonusHome();
+            m_oScoreboard.Team1BonusToggle();
         }
 
         private void shpBonusVisitor_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.BonusVisitor();
+            m_oScoreboard.Team2BonusToggle();
         }
 
         private void lblTitle_Click(object sender, EventArgs e)
         {
         }
-        private void frmController_FormClosed(object sender, FormClosedEventArgs e)
+        private void frmControlScreen_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The null check covers a close that happens before Load has created the window state.
-            if (m_oWindowState != null)
-                m_oWindowState.Save();
+            // The window's placement is kept by the profile (BaseScoreboardForm).
+            if (m_oScoreboard is object)
+            {
+                m_oScoreboard.RegistrationMain.UnlicensedNoticeContainers.Remove(this);
+            }
         }
 
-        private void frmController_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmControlScreen_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The close event args are passed by ref so the scoreboard can cancel the close, for
-            // example after asking the operator.
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.CloseScoreboard(ref e);
+            // Application exit and owner closing skip the confirmation. Only other close reasons
+            // go through the scoreboard's FormClosing, which may cancel the close, for example
+            // after asking the operator.
+            if (IsClosing)
+            {
+                return;
+            }
+
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
+            if (e.CloseReason == CloseReason.FormOwnerClosing)
+                return;
+
+            if (m_oScoreboard is object)
+            {
+                bool cancel = e.Cancel;
+                m_oScoreboard.FormClosing(ref cancel, m_oScoreboard.Options.ConfirmCloseScoreboard.Value);
+                e.Cancel = cancel;
+            }
         }
 
-        private void frmController_KeyDown(object sender, KeyEventArgs e)
+        private void frmControlScreen_Shown(object sender, EventArgs e)
+        {
+            if (m_oScoreboard is object)
+            {
+                m_oScoreboard.RegistrationMain.UnlicensedNoticeContainers.Add(this);
+            }
+        }
+
+        private void frmControlScreen_KeyDown(object sender, KeyEventArgs e)
         {
             // Form.KeyPreview is true, so this handler sees keys before the focused control does.
             switch (e.KeyCode)
@@ -2377,28 +2563,11 @@ namespace Basketball_Scoreboard_Standard
                     }
             }
 
-            switch (e.KeyCode)
-            {
-                // F11 toggles full screen for this window only and is not forwarded to the
-                // scoreboard.
-                case Keys.F11:
-                    {
-                        m_oWindowState.FlipFullScreen();
-
-                        // Redraw the highlight so it's not between sizes
-                        MyHighlight.SelectedElement(null, false);
-
-                        break;
-                    }
-
-                default:
-                    {
-                        // This will forward the keypress to the Scoreboard in order to test
-                        // it's response to key-presses
-                        Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.frmScoreboard_KeyDown(sender, e);
-                        break;
-                    }
-            }
+            // The raw key goes to the debouncer first, then to the key-down action mapping (F11
+            // toggles full screen for this window only). Debounced presses arrive separately
+            // through DebouncedKeyDown.
+            m_oKeyDebounce.KeyDown(e.KeyCode);
+            UIHelper.ExecuteScoreboardActionForKeyDownScoreboardForm(e, m_oScoreboard, this);
         }
 
         /// <summary>
@@ -2413,7 +2582,7 @@ namespace Basketball_Scoreboard_Standard
             {
                 return true;
             }
-            else if (activecontrol is MD.Options.TimeSelect)
+            else if (activecontrol is GALRARIX.Options.TimeSelect)
             {
                 return true;
             }
@@ -2427,48 +2596,31 @@ namespace Basketball_Scoreboard_Standard
         {
         }
 
-        private void frmController_KeyUp(object sender, KeyEventArgs e)
+        private void frmControlScreen_KeyUp(object sender, KeyEventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.frmScoreboard_KeyUp(sender, e);
+            m_oKeyDebounce.KeyUp(e.KeyCode);
+            UIHelper.ExecuteScoreboardActionForKeyUpScoreboardForm(e, m_oScoreboard, this);
         }
 
-        private void frmController_Load(object sender, EventArgs e)
+        private void m_oKeyDebounce_DebouncedKeyDown(object sender, Keys TheKey)
         {
-            // Initialize the Stretching procedures. This keeps all controls 
-            // proportionately scaling with the form when it's resized
-            Control stretchTarget = this;
-            // A null exclusion collection means no control is left out of stretching.
-            Microsoft.VisualBasic.Collection stretchExclusions = null;
-            // Stretch takes the form and the exclusions by ref, hence the locals.
-            m_oStretch = new MD.Common.Stretch(ref stretchTarget, ref stretchExclusions);
-            // Next line is required so that the Stretch operations load the 
-            // location and size values from the _controls_, not the form.
-            m_oStretch.RecordProps();
-
-            // Initialize windowstate settings
-            string applicationName = "Basketball Scoreboard Standard";
-            string windowName = cWindowName;
-            Form windowForm = this;
-            // WindowState takes its arguments by ref, so the constant and the form are copied into
-            // locals first.
-            m_oWindowState = new MD.Common.WindowState(ref applicationName, ref windowName, ref windowForm);
-            // Saved placement is restored only when the setting allows it. Restoring can resize
-            // the form, and that resize is stretched because m_oStretch already exists. The text
-            // sizers do not exist yet, so their refresh is skipped at that point.
-            if (modScoreboard.SaveWindowState())
-            {
-                m_oWindowState.Load();
-            }
-            // Initialize text sizers
-            tasTitle = new MD.Common.TextAutoSize(true, lblTitle);
-            tasBonus = new MD.Common.TextAutoSize(false, lblBonus);
-            tasPossession = new MD.Common.TextAutoSize(false, lblPoss);
-            tasPeriod = new MD.Common.TextAutoSize(false, lblPeriod);
-            tasTeamNames = new MD.Common.TextAutoSize(false, lblTeamNameHome, lblTeamNameVisitor);
+            UIHelper.ExecuteScoreboardActionForKeyDebouncedScoreboardForm(TheKey, m_oScoreboard, this);
         }
 
-        private void frmController_SizeChanged(object sender, EventArgs e)
+        private void frmControlScreen_Deactivate(object sender, EventArgs e)
         {
+            // Key-up tracking is cleared on deactivation, because key-up events sent to another
+            // window are never seen here.
+            m_oKeyDebounce.ClearKeyUpRequirements();
+        }
+
+        private void frmControlScreen_SizeChanged(object sender, EventArgs e)
+        {
+            // While code is resizing (profile placement, full screen), stretching waits for
+            // frmControlScreen_CodeResizingChanged, so that a series of size changes results in a
+            // single stretch.
+            if (CodeResizing)
+                return;
             if (!Microsoft.VisualBasic.Information.IsNothing(m_oStretch))
             {
                 // The form is covered while every control is moved and resized, so the operator
@@ -2495,6 +2647,18 @@ namespace Basketball_Scoreboard_Standard
             }
         }
 
+        private void frmControlScreen_CodeResizingChanged(GALRARIX.Scoreboard.BaseScoreboardForm sender, bool IsCodeResizing)
+        {
+            if (IsCodeResizing)
+            {
+                m_CodeResizingSize = ClientSize;
+            }
+            else if (m_CodeResizingSize != ClientSize)
+            {
+                frmControlScreen_SizeChanged(this, EventArgs.Empty);
+            }
+        }
+
         private void HighlightNothing_Enter(object sender, System.EventArgs e)
         {
             MyHighlight.SelectNothing();
@@ -2509,10 +2673,7 @@ namespace Basketball_Scoreboard_Standard
         {
             // Arrow keys normally move focus between controls. Marking them as input keys makes
             // them raise KeyDown, so the form can handle them.
-            if (e.KeyCode == System.Windows.Forms.Keys.Left | e.KeyCode == System.Windows.Forms.Keys.Right | e.KeyCode == System.Windows.Forms.Keys.Up | e.KeyCode == System.Windows.Forms.Keys.Down)
-            {
-                e.IsInputKey = true;
-            }
+            UIHelper.ArrowKeys_PreviewKeyDown(sender, e);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -2523,12 +2684,12 @@ namespace Basketball_Scoreboard_Standard
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ShowHelp();
+            m_oScoreboard.ShowHelp(FormWrapper);
         }
 
         private void btnOptions_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ShowOptions();
+            m_oScoreboard.ShowOptions(FormWrapper);
         }
 
         protected override void ScaleControl(System.Drawing.SizeF factor, System.Windows.Forms.BoundsSpecified specified)
@@ -2544,32 +2705,32 @@ namespace Basketball_Scoreboard_Standard
 
         private void btnGameClock_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.GameClockSwitch();
+            m_oScoreboard.ToggleTimeOfDay();
         }
 
         private void btnNewGame_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.NewGameWithPrompt();
+            UIHelper.NewGameWithConfirm(m_oScoreboard);
         }
 
         private void btnScoreHomeMinus1_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ScoreHomeMinus1();
+            m_oScoreboard.Team1ScoreController.ChangeValue(-1L);
         }
 
         private void btnScoreVisitorMinus1_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ScoreVisitorMinus1();
+            m_oScoreboard.Team2ScoreController.ChangeValue(-1L);
         }
 
         private void btnBuzzer_MouseDown(object sender, MouseEventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.BuzzerStart();
+            m_oScoreboard.SoundBuzzerStart();
         }
 
         private void btnBuzzer_MouseUp(object sender, MouseEventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.BuzzerStop();
+            m_oScoreboard.SoundBuzzerStop();
         }
 
         private void lblTimeout_Click(object sender, EventArgs e)
@@ -2578,60 +2739,233 @@ namespace Basketball_Scoreboard_Standard
 
         private void btnTimeOut_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.TimeOut1Pressed();
+            m_oScoreboard.Timeout1Toggle();
         }
 
         private void btnTimeOut2_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.TimeOut2Pressed();
+            m_oScoreboard.Timeout2Toggle();
         }
 
         private void nudScoreHome_ValueChanged(object sender, EventArgs e)
         {
             // Skipped while hidden, so that values set before the form is shown are not pushed to
-            // the scoreboard.
-            if (!Visible)
+            // the scoreboard, and while the up-down only follows the scoreboard's score.
+            if (!Visible || m_UpdatingScoreUpDowns)
             {
                 return;
             }
             else
             {
-                // The scoreboard field takes the score as text. The up-down control allows 0 to
-                // 199, the same range as the LED score display's MaxValue.
-                Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.hScoreH.Value = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(nudScoreHome.Value);
+                // The up-down control allows 0 to 199, the same range as the LED score display's
+                // MaxValue. It shows the score kept afterwards, in case the change was refused.
+                m_oScoreboard.Team1ScoreController.SetValue((long)nudScoreHome.Value);
+                UpdateScoreUpDown(nudScoreHome, m_oScoreboard.Team1ScoreController);
             }
         }
 
         private void nudScoreVisitor_ValueChanged(object sender, EventArgs e)
         {
-            if (!Visible)
+            if (!Visible || m_UpdatingScoreUpDowns)
             {
                 return;
             }
             else
             {
-                Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.hScoreV.Value = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(nudScoreVisitor.Value);
+                m_oScoreboard.Team2ScoreController.SetValue((long)nudScoreVisitor.Value);
+                UpdateScoreUpDown(nudScoreVisitor, m_oScoreboard.Team2ScoreController);
+            }
+        }
+
+        /// <summary>
+        /// Shows the scoreboard's score in the up-down without sending it back.
+        /// </summary>
+        private void UpdateScoreUpDown(NumericUpDown TheUpDown, NumberContainer.ExternalController TheScore)
+        {
+            m_UpdatingScoreUpDowns = true;
+            try
+            {
+                TheUpDown.Value = TheScore.IsEmpty ? 0 : TheScore.Value;
+            }
+            finally
+            {
+                m_UpdatingScoreUpDowns = false;
             }
         }
 
         private void btnVideo1_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ShowVideo1();
+            UIHelper.TriggerVideoQueue(m_oScoreboard, "Video 1");
         }
 
         private void btnVideo2_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ShowVideo2();
+            UIHelper.TriggerVideoQueue(m_oScoreboard, "Video 2");
         }
 
         private void btnVideo3_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ShowVideo3();
+            UIHelper.TriggerVideoQueue(m_oScoreboard, "Video 3");
         }
 
         private void btnShowSB_Click(object sender, EventArgs e)
         {
-            Basketball_Scoreboard_Standard.My.MyProject.Forms.frmScoreboard.ShowScoreboard();
+            m_oScoreboard.ShowScoreboard();
+        }
+
+        /// <summary>
+        /// Watches a source of the scoreboard until the form is disposed. The watcher reports the
+        /// current value at once, then each change.
+        /// </summary>
+        private void WatchSource<T>(ISourceGeneric<T> Source, Action<T> Apply)
+        {
+            SourceGenericWatcher<T> Watcher = new SourceGenericWatcher<T>();
+            Watcher.DataChanged += (SourceGenericWatcher<T> sender, T NewData) => Apply(NewData);
+            Watcher.Source = Source;
+            m_oWatchers.Add(Watcher);
+        }
+
+        private void UpdateBonusLight(OvalShape TheLight, bool HaveBonus)
+        {
+            if (HaveBonus)
+            {
+                TheLight.FillColor = m_oScoreboard.Options.ColorBonusOn.Value;
+            }
+            else
+            {
+                TheLight.FillColor = m_oScoreboard.Options.ColorBonusOff.Value;
+            }
+        }
+
+        private void UpdateBonusLights()
+        {
+            UpdateBonusLight(shpBonusHome, m_oScoreboard.Team1Bonus.Data);
+            UpdateBonusLight(shpBonusVisitor, m_oScoreboard.Team2Bonus.Data);
+        }
+
+        // Raised by a click on an arrow. The new value is pushed to the scoreboard, which then
+        // notifies every screen through UpdateDisplay.
+        private void m_oGamePossessionHandler_ValueChanged(PossessionHandler sender, Possession.PossessionEnum NewValue)
+        {
+            m_oScoreboard.GamePossessionSet(NewValue);
+        }
+
+        private void m_oGamePossessionHandler_UpdateDisplay(PossessionHandler sender, Possession.PossessionEnum NewValue)
+        {
+            UpdatePossessionIndicators();
+        }
+
+        /// <summary>
+        /// Only the arrow of the team that holds possession gets the on colour.
+        /// </summary>
+        private void UpdatePossessionIndicators()
+        {
+            lblPossHome.ForeColor = m_oGamePossessionHandler.Value == Possession.PossessionEnum.Team1 ? m_oScoreboard.Options.ColorPossessionOn.Value : m_oScoreboard.Options.ColorPossessionOff.Value;
+            lblPossVisitor.ForeColor = m_oGamePossessionHandler.Value == Possession.PossessionEnum.Team2 ? m_oScoreboard.Options.ColorPossessionOn.Value : m_oScoreboard.Options.ColorPossessionOff.Value;
+        }
+
+        private void ApplyMainClockSource(MainClockSourceOption SourceOption)
+        {
+            m_oMainClockHandler.Source = SourceOption.Source;
+            m_oMainClockHandler.Controller = SourceOption.Controller;
+        }
+
+        private void m_oScoreboard_OptionsChanged(BasketballScoreboardStandard sender)
+        {
+            ApplyOptions();
+        }
+
+        /// <summary>
+        /// Texts, colours and fonts from the scoreboard's options, as on the display screen.
+        /// </summary>
+        private void ApplyOptions()
+        {
+            m_oCover.Cover();
+            ScoreboardOptions CurOptions = m_oScoreboard.Options;
+
+            lblTitle.Text = CurOptions.TopDisplayContent.Message.Value;
+            lblTeamNameHome.Text = CurOptions.Team1.Name.Value;
+            lblTeamNameVisitor.Text = CurOptions.Team2.Name.Value;
+            lblPeriod.Text = CurOptions.TextPeriod.Value;
+            lblBonus.Text = CurOptions.TextBonus.Value;
+            lblPoss.Text = CurOptions.TextPossession.Value;
+
+            BackColor = CurOptions.ColorBackground.Value;
+            ledtPeriodTime.BackColor = CurOptions.ColorNumberBackground.Value;
+            lednScoreHome.BackColor = CurOptions.ColorNumberBackground.Value;
+            lednScoreVisitor.BackColor = CurOptions.ColorNumberBackground.Value;
+            lednPeriod.BackColor = CurOptions.ColorNumberBackground.Value;
+            lblTeamNameHome.ForeColor = CurOptions.ColorTeam1Name.Value;
+            lblTeamNameVisitor.ForeColor = CurOptions.ColorTeam2Name.Value;
+            lblTitle.ForeColor = CurOptions.ColorTextAndBorders.Value;
+            lblCreatedBy.ForeColor = CurOptions.ColorTextAndBorders.Value;
+            lblPeriod.ForeColor = CurOptions.ColorTextAndBorders.Value;
+            lblBonus.ForeColor = CurOptions.ColorTextAndBorders.Value;
+            lblPoss.ForeColor = CurOptions.ColorTextAndBorders.Value;
+            tsPeriodTime.ForeColor = CurOptions.ColorTextAndBorders.Value;
+            shpOuter.BorderColor = CurOptions.ColorTextAndBorders.Value;
+            shpInner.BorderColor = CurOptions.ColorTextAndBorders.Value;
+            ledtPeriodTime.ForeColor = CurOptions.ColorPeriodClock.Value;
+            ledtPeriodTime.SeparatorColor = CurOptions.ColorPeriodClock.Value;
+            lednScoreHome.ForeColor = CurOptions.ColorScores.Value;
+            lednScoreVisitor.ForeColor = CurOptions.ColorScores.Value;
+            lednPeriod.ForeColor = CurOptions.ColorPeriod.Value;
+            UpdatePossessionIndicators();
+            UpdateBonusLights();
+
+            // AdjustFont keeps the size the layout gave; the result is assigned back.
+            Font AdjustedFont = lblTeamNameHome.Font;
+            UIHelper.AdjustFont(ref AdjustedFont, CurOptions.FontTeam1.Value);
+            lblTeamNameHome.Font = AdjustedFont;
+            AdjustedFont = lblTeamNameVisitor.Font;
+            UIHelper.AdjustFont(ref AdjustedFont, CurOptions.FontTeam2.Value);
+            lblTeamNameVisitor.Font = AdjustedFont;
+            AdjustedFont = lblTitle.Font;
+            UIHelper.AdjustFont(ref AdjustedFont, CurOptions.FontScoreboardTitle.Value);
+            lblTitle.Font = AdjustedFont;
+            foreach (Label ThisLabel in new Label[] { lblPeriod, lblBonus, lblPoss })
+            {
+                AdjustedFont = ThisLabel.Font;
+                UIHelper.AdjustFont(ref AdjustedFont, CurOptions.FontOtherFieldHeaders.Value);
+                ThisLabel.Font = AdjustedFont;
+            }
+            tasTitle.RefreshFont();
+            tasBonus.RefreshFont();
+            tasPossession.RefreshFont();
+            tasPeriod.RefreshFont();
+            tasTeamNames.RefreshFont();
+
+            Microsoft.VisualBasic.Collection ExcludedControls = null;
+            CommonFunctions.SetDigitType(this, CurOptions.DigitType.Value, ref ExcludedControls);
+            m_oScoreHomeHandler.ClearKey = CurOptions.KeyClearValue.Value;
+            m_oScoreVisitorHandler.ClearKey = CurOptions.KeyClearValue.Value;
+            m_oPeriodHandler.ClearKey = CurOptions.KeyClearValue.Value;
+            m_oKeyDebounce.Options = CurOptions.KeyDebounce;
+
+            CurOptions = null;
+            m_oCover.Uncover();
+        }
+
+        /// <summary>
+        /// Clearing the scoreboard property also removes this form's handler from it; it is
+        /// cleared last, because the handlers disposed first could otherwise still touch it.
+        /// </summary>
+        private void frmControlScreen_Disposed(object sender, EventArgs e)
+        {
+            m_oMainClockSourceSelector.Dispose();
+            m_oMainClockHandler.Dispose();
+            m_oScoreHomeHandler.Dispose();
+            m_oScoreVisitorHandler.Dispose();
+            m_oPeriodHandler.Dispose();
+            m_oGamePossessionHandler.Dispose();
+            foreach (IDisposable ThisWatcher in m_oWatchers)
+            {
+                ThisWatcher.Dispose();
+            }
+            m_oWatchers.Clear();
+            m_oFileOptionAppliers.Dispose();
+            m_oKeyDebounce.Dispose();
+            m_oScoreboard = null;
         }
     }
 }
