@@ -50,6 +50,7 @@ namespace Basketball_Scoreboard_Standard
             m_oGamePossessionHandler = new PossessionHandler();
             m_oGamePossessionHandler.UpdateDisplay += m_oGamePossessionHandler_UpdateDisplay;
             m_oGamePossessionHandler.ValueChanged += m_oGamePossessionHandler_ValueChanged;
+            m_oKeyDebounce = new GALRARIX.Common.KeyDebounce();
             InitializeComponent();
 
             // Everything below needs the controls made by InitializeComponent.
@@ -2356,8 +2357,8 @@ namespace Basketball_Scoreboard_Standard
         private BasketballScoreboardStandard withEventsField_m_oScoreboard = null;
 
         /// <summary>
-        /// The DebouncedKeyDown handler follows whichever debounce instance is assigned. The field
-        /// starts with an instance, so key handling works before any options are applied.
+        /// The DebouncedKeyDown handler follows whichever debounce instance is assigned. The
+        /// constructor assigns one through this property, so that the handler is attached.
         /// </summary>
         private GALRARIX.Common.KeyDebounce m_oKeyDebounce
         {
@@ -2383,7 +2384,7 @@ namespace Basketball_Scoreboard_Standard
             }
         }
 
-        private GALRARIX.Common.KeyDebounce withEventsField_m_oKeyDebounce = new GALRARIX.Common.KeyDebounce();
+        private GALRARIX.Common.KeyDebounce withEventsField_m_oKeyDebounce = null;
 
         // The handlers and watchers that tie the controls to the scoreboard's values.
         private SourceSelector<BasketballScoreboardStandard.MainClockSourceEnum, MainClockSourceOption> m_oMainClockSourceSelector;
