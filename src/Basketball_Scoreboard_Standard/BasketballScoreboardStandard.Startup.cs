@@ -51,13 +51,13 @@ namespace Basketball_Scoreboard_Standard
             CreateWebRemote();
             CreateLicensedFeatures();
 
-            m_oHelp = new GALRARIX.Common.HelpFile(ProgramName, System.IO.Path.Combine(My.MyProject.Application.Info.DirectoryPath, "Help.txt"));
+            m_oHelp = new GALRARIX.Common.HelpFile(ProgramName + " Help", System.IO.Path.Combine(My.MyProject.Application.Info.DirectoryPath, "Help.txt"));
             m_oOptionsUpgradePrompt = new GALRARIX.Common.OptionsUpgradePrompt(ProgramName, new OptionsUpgraderBasketballStandardV2());
 
             UpdateCreatedBy();
             ScoreboardOptionsChanged();
-            PeriodTimeReset();
             UpdateAllDependentValues();
+            PeriodTimeReset();
 
             if (m_oOptions.ShowIntroScreenAtStartup.Value)
             {

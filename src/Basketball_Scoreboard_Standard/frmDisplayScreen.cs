@@ -23,6 +23,7 @@ namespace Basketball_Scoreboard_Standard
             KeyUp += frmDisplayScreen_KeyUp;
             Shown += frmDisplayScreen_Shown;
             CodeResizingChanged += frmDisplayScreen_CodeResizingChanged;
+            m_oKeyDebounce = new GALRARIX.Common.KeyDebounce();
             InitializeComponent();
             m_oCover.Target = this;
             Text = SCREEN_NAME + " - " + Scoreboard.ProgramName;
@@ -104,8 +105,8 @@ namespace Basketball_Scoreboard_Standard
         private GALRARIX.OptionsModularUI.FileOptionApplierList m_oFileOptionAppliers = new GALRARIX.OptionsModularUI.FileOptionApplierList();
         private bool m_IsFormActive = false;
         /// <summary>
-        /// The DebouncedKeyDown handler follows whichever debounce instance is assigned. The field
-        /// starts with an instance, so key handling works before any options are applied.
+        /// The DebouncedKeyDown handler follows whichever debounce instance is assigned. The
+        /// constructor gives it an instance, so key handling works before any options are applied.
         /// </summary>
         private GALRARIX.Common.KeyDebounce m_oKeyDebounce
         {
@@ -131,7 +132,7 @@ namespace Basketball_Scoreboard_Standard
             }
         }
 
-        private GALRARIX.Common.KeyDebounce withEventsField_m_oKeyDebounce = new GALRARIX.Common.KeyDebounce();
+        private GALRARIX.Common.KeyDebounce withEventsField_m_oKeyDebounce = null;
         private ScoreboardScreenControlBase m_oDisplayControl = null;
 
         /// <summary>
