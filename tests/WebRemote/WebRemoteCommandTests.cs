@@ -1,7 +1,10 @@
 using System;
 using System.Net;
 using System.Threading;
+using System.IO;
+using GALRARIX.Common;
 using GALRARIX.HttpRemote2;
+using GALRARIX.OptionsModular;
 using GALRARIX.NumberComponents;
 using GALRARIX.TimeComponents;
 using Xunit;
@@ -26,22 +29,31 @@ namespace BasketballScoreboardStandard.Tests.WebRemote
 
         private HttpStatusCode Post(string PathAndQuery)
         {
+            return Send("POST", PathAndQuery, out _);
+        }
+
+        private HttpStatusCode Send(string Method, string PathAndQuery, out string Body)
+        {
             var Request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + m_oServer.LocalEndPoint.Port + PathAndQuery);
-            Request.Method = "POST";
-            Request.ContentLength = 0;
+            Request.Method = Method;
+            if (Method == "POST")
+            {
+                Request.ContentLength = 0;
+            }
+            HttpWebResponse Response;
             try
             {
-                using (var Response = (HttpWebResponse)Request.GetResponse())
-                {
-                    return Response.StatusCode;
-                }
+                Response = (HttpWebResponse)Request.GetResponse();
             }
             catch (WebException ex) when (ex.Response != null)
             {
-                using (var Response = (HttpWebResponse)ex.Response)
-                {
-                    return Response.StatusCode;
-                }
+                Response = (HttpWebResponse)ex.Response;
+            }
+            using (Response)
+            using (var Reader = new StreamReader(Response.GetResponseStream()))
+            {
+                Body = Reader.ReadToEnd();
+                return Response.StatusCode;
             }
         }
 
@@ -79,6 +91,30 @@ namespace BasketballScoreboardStandard.Tests.WebRemote
             Assert.Equal(HttpStatusCode.NoContent, Post("/command/period-time?action=start-stop"));
             Assert.True(PeriodClock.Running);
             Assert.Equal(HttpStatusCode.BadRequest, Post("/command/period-time?action=rewind"));
+        }
+
+        [Fact]
+        public void PageListsTheVideoQueuesAndTheCommandTriggersOneByIndex()
+        {
+            var Player = new VideoPlayer();
+            Player.Options = new VideoPlayerOption(new KeyGroup(new DisallowedKeys()));
+            foreach (string QueueName in new[] { "Intro", "Home \"Run\"" })
+            {
+                var Queue = new VideoPlayerOptionVideoQueue();
+                Queue.Name.Value = QueueName;
+                Player.Options.VideoQueues.Add(Queue);
+            }
+            string Triggered = null;
+            Player.ExternalTriggerQueue += (VideoPlayer sender, VideoPlayerOptionVideoQueue TheQueue, ref bool Cancel) => Triggered = TheQueue.Name.Value;
+            new TokenContentVideoPlayer(new ContentTokenHandler(m_oServer)) { VideoPlayerOptions = Player.Options };
+            new CommandReceiverVideoPlayer(m_oServer, "video-player", Player.GetExternalController());
+            m_oServer.Start();
+
+            Send("GET", "/", out string Page);
+            Assert.Contains("data-queues=\"[&quot;Intro&quot;,&quot;Home \\&quot;Run\\&quot;&quot;]\"", Page);
+            Assert.Equal(HttpStatusCode.NoContent, Post("/command/video-player?index=1"));
+            Assert.Equal("Home \"Run\"", Triggered);
+            Assert.Equal(HttpStatusCode.BadRequest, Post("/command/video-player?index=2"));
         }
 
         [Fact]
