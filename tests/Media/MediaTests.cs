@@ -13,7 +13,7 @@ namespace BasketballScoreboardStandard.Tests.Media
         public void StopPlayingEndsTheLoopOfTheShippedBuzzer()
         {
             var Sound = new PlaySound();
-            Sound.SoundFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BuzzerLoop.wav");
+            Sound.SoundFile = Path.Combine(Path.GetDirectoryName(typeof(MediaTests).Assembly.Location), "BuzzerLoop.wav");
             Assert.True(File.Exists(Sound.SoundFile));
 
             Sound.PlayLooping();

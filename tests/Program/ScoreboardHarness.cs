@@ -141,17 +141,18 @@ namespace BasketballScoreboardStandard.Tests.Program
         internal static void Key(Control Target, Keys TheKey)
         {
             // The same key again is pressed only after the debounce interval.
-            if (TheKey == m_LastKey)
+            DateTime LastPress;
+            if (m_oLastPress.TryGetValue(TheKey, out LastPress) && DateTime.Now - LastPress < TimeSpan.FromMilliseconds(300))
             {
                 Pump(300);
             }
-            m_LastKey = TheKey;
+            m_oLastPress[TheKey] = DateTime.Now;
             Raise(Target, "OnKeyDown", new KeyEventArgs(TheKey));
             Raise(Target, "OnKeyUp", new KeyEventArgs(TheKey));
             Pump(20);
         }
 
-        private static Keys m_LastKey;
+        private static Dictionary<Keys, DateTime> m_oLastPress = new Dictionary<Keys, DateTime>();
 
         internal static void Raise(Control Target, string Method, EventArgs Args)
         {
