@@ -10,11 +10,11 @@ namespace BasketballScoreboardStandard.Tests.Media
     public class MediaTests
     {
         [Fact]
-        public void StopPlayingEndsTheLoopOfTheShippedBuzzer()
+        public void StopPlayingEndsTheLoop()
         {
+            // No file is played: Mono's player keeps looping on a machine without a sound device.
             var Sound = new PlaySound();
-            Sound.SoundFile = Path.Combine(Path.GetDirectoryName(typeof(MediaTests).Assembly.Location), "BuzzerLoop.wav");
-            Assert.True(File.Exists(Sound.SoundFile));
+            Sound.SoundFile = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".wav");
 
             Sound.PlayLooping();
             Assert.True(Sound.IsLooping);
