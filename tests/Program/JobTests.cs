@@ -449,9 +449,11 @@ namespace BasketballScoreboardStandard.Tests.Program
             Key(Display, Keys.F2);
             Pump(200);
             frmOptions Options = Screen<frmOptions>();
-            Options.roRemote.Running = true;
+            Options.SwitchToTab(frmOptions.OptionsTabEnum.WebRemote);
+            AllControls(Options.roRemote).OfType<Button>().First(b => b.Text == "Start").PerformClick();
             Pump(200);
             Assert.False(m_oScoreboard.WebRemoteServerManager.Running);
+            Assert.False(m_oScoreboard.InteractiveOptions.WebRemoteOptions.Running.Value);
             Options.btnCancel.PerformClick();
         }
     }
