@@ -31,8 +31,7 @@ namespace Basketball_Scoreboard_Standard
             m_oVideoPlayerController = Scoreboard.VideoPlayerController;
             m_oFileOptionAppliers.Add(new GALRARIX.OptionsModularUI.FileOptionApplier(Scoreboard.Options.PictureBackgroundPictureDisplayScreen, delegate (GALRARIX.OptionsModularUI.FileOptionApplier sender, string TheUseFilePath)
             {
-                // The picture is read into memory, so the file is not kept open.
-                BackgroundImage = System.IO.File.Exists(TheUseFilePath) ? System.Drawing.Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(TheUseFilePath))) : null;
+                BackgroundImage = GALRARIX.Common.CommonFunctions.LoadPicture(TheUseFilePath);
             }));
             ApplyOptions();
         }

@@ -25,6 +25,29 @@ namespace GALRARIX.Common
             return false;
         }
 
+        // Reads the picture into memory, so the file is not kept open. None for "", a missing
+        // file, or one that is not a picture or cannot be read now.
+        public static Image LoadPicture(string FilePath)
+        {
+            if (string.IsNullOrEmpty(FilePath) || !System.IO.File.Exists(FilePath))
+            {
+                return null;
+            }
+            try
+            {
+                using (var TheStream = new System.IO.MemoryStream(System.IO.File.ReadAllBytes(FilePath)))
+                using (Image Loaded = Image.FromStream(TheStream))
+                {
+                    return new Bitmap(Loaded);
+                }
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is System.IO.IOException || ex is UnauthorizedAccessException)
+            {
+                // Not a picture, or not readable now: no picture.
+                return null;
+            }
+        }
+
         // Sets the property PropertyName to Value on every control below Container that is a
         // ControlType, skipping ExcludedControls and the controls inside them.
         public static void SetProperty(ref Control Container, ref Type ControlType, ref string PropertyName, ref object Value, ref Collection ExcludedControls)

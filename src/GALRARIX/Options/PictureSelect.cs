@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 namespace GALRARIX.Options
@@ -103,20 +102,7 @@ namespace GALRARIX.Options
             Image Old = m_oPreview.Image;
             m_oPreview.Image = null;
             Old?.Dispose();
-            if (m_Picture != "" && File.Exists(m_Picture))
-            {
-                try
-                {
-                    using (FileStream Stream = File.OpenRead(m_Picture))
-                    using (Image Loaded = Image.FromStream(Stream))
-                    {
-                        m_oPreview.Image = new Bitmap(Loaded);
-                    }
-                }
-                catch (ArgumentException)
-                {
-                }
-            }
+            m_oPreview.Image = GALRARIX.Common.CommonFunctions.LoadPicture(m_Picture);
         }
     }
 }

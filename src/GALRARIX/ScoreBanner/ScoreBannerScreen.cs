@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using GALRARIX.Common;
 using GALRARIX.OptionsModular;
@@ -131,9 +130,9 @@ namespace GALRARIX.ScoreBanner
         public void SetPictures(string Logo, string Team1Logo, string Team2Logo)
         {
             Image[] OldPictures = { m_oLogo, m_oTeam1Logo, m_oTeam2Logo };
-            m_oLogo = LoadPicture(Logo);
-            m_oTeam1Logo = LoadPicture(Team1Logo);
-            m_oTeam2Logo = LoadPicture(Team2Logo);
+            m_oLogo = CommonFunctions.LoadPicture(Logo);
+            m_oTeam1Logo = CommonFunctions.LoadPicture(Team1Logo);
+            m_oTeam2Logo = CommonFunctions.LoadPicture(Team2Logo);
             ShowValues();
             foreach (Image ThisPicture in OldPictures)
             {
@@ -307,27 +306,6 @@ namespace GALRARIX.ScoreBanner
                 ColumnStyle LogoColumn = m_oLayout.ColumnStyles[ThisColumn];
                 LogoColumn.SizeType = m_oOptions.ShowLogos.Value ? SizeType.Percent : SizeType.Absolute;
                 LogoColumn.Width = m_oOptions.ShowLogos.Value ? 15 : 0;
-            }
-        }
-
-        private static Image LoadPicture(string FilePath)
-        {
-            if (string.IsNullOrEmpty(FilePath) || !File.Exists(FilePath))
-            {
-                return null;
-            }
-            try
-            {
-                using (var TheStream = new MemoryStream(File.ReadAllBytes(FilePath)))
-                using (Image Loaded = Image.FromStream(TheStream))
-                {
-                    return new Bitmap(Loaded);
-                }
-            }
-            catch (Exception ex) when (ex is ArgumentException || ex is IOException || ex is UnauthorizedAccessException)
-            {
-                // Not a picture, or not readable now: no picture.
-                return null;
             }
         }
 
