@@ -1080,6 +1080,9 @@ namespace Basketball_Scoreboard_Standard
 
             m_oInteractiveOptionsStorage.Save();
 
+            m_oSoundBuzzer.StopPlaying();
+            m_oSoundEndOfPeriod.StopPlaying();
+            m_oSoundEndOfTimeout.StopPlaying();
             m_oKeepSoundActiveHelper.Dispose();
 
             // Game state is saved only in standalone mode, and only if it was loaded. This keeps a

@@ -25,7 +25,12 @@ namespace BasketballScoreboardStandard.Tests.Base
         public void SavedValuesComeBackWhileDisallowedOrUnsavedOnesKeepTheirDefaults()
         {
             string ProgramName = "OptionStoreTest " + Guid.NewGuid().ToString("N");
-            NewStore(Keys.F9, Keys.F11, Color.FromArgb(10, 20, 30), "Field Name", new TimeSpan(0, 12, 34)).SaveToRegistry(ProgramName);
+            string KeyPath = "HKEY_CURRENT_USER\\Software\\VB and VBA Program Settings\\" + ProgramName + "\\";
+            Registry.SetValue(KeyPath + "Keys", "Buzzer", ((int)Keys.F9).ToString());
+            Registry.SetValue(KeyPath + "Keys", "Blocked", ((int)Keys.F11).ToString());
+            Registry.SetValue(KeyPath + "Colors", "Scores", Color.FromArgb(10, 20, 30).ToArgb().ToString());
+            Registry.SetValue(KeyPath + "Text", "Title", "Field Name");
+            Registry.SetValue(KeyPath + "Times", "PeriodLength", "00:12:34");
 
             OptionStore Loaded = NewStore(Keys.B, Keys.C, Color.Black, "Default", new TimeSpan(0, 20, 0));
             Loaded.TextAdd("NotSaved", "Kept", "");

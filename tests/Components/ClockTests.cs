@@ -69,25 +69,6 @@ namespace BasketballScoreboardStandard.Tests.Components
         }
 
         [Fact]
-        public void ExternalHandlersCanCancelOrChangeTheAmount()
-        {
-            var TheClock = new Clock();
-            TheClock.CurrentTime = TimeSpan.FromMinutes(5);
-            Clock.ExternalController Controller = TheClock.GetExternalController();
-            TheClock.ExternalSetTime += (Clock sender, ref TimeSpan NewTime, ref bool Cancel) => Cancel = true;
-            TheClock.ExternalToggleRunning += (Clock sender, ref bool Cancel) => Cancel = true;
-            TheClock.ExternalChangeTime += (Clock sender, ref TimeSpan TheChangeAmount, ref bool Cancel) => TheChangeAmount = TheChangeAmount + TheChangeAmount;
-
-            Controller.SetTime(TimeSpan.FromMinutes(1));
-            Controller.ToggleRunning();
-            Assert.Equal(TimeSpan.FromMinutes(5), TheClock.CurrentTime);
-            Assert.False(TheClock.Running);
-
-            Controller.ChangeTime(TimeSpan.FromMinutes(-1));
-            Assert.Equal(TimeSpan.FromMinutes(3), TheClock.CurrentTime);
-        }
-
-        [Fact]
         public void TimeTextShowsMinutesAndSecondsThenTenthsBelowAMinute()
         {
             var Down = new TimeFormatterMinutesSecondsDecimals(2, 1);

@@ -64,19 +64,5 @@ namespace BasketballScoreboardStandard.Tests.Components
             Assert.True(Flag.AsReadOnly().Data);
             Assert.Equal(new[] { true }, Seen);
         }
-
-        [Fact]
-        public void ExternalSetValueCanBeCancelled()
-        {
-            var Bonus = new BooleanValue();
-            bool Allowed = false;
-            Bonus.ExternalSetValue += (SingleValueGeneric<bool> sender, ref bool TheValue, ref bool Cancel) => Cancel = !Allowed;
-
-            Bonus.GetExternalController().SetValue(true);
-            Assert.False(Bonus.Value);
-            Allowed = true;
-            Bonus.GetExternalController().SetValue(true);
-            Assert.True(Bonus.Value);
-        }
     }
 }

@@ -39,7 +39,9 @@ namespace BasketballScoreboardStandard.Tests.DataOutput
             try
             {
                 Output.Options = Options;
-                PumpFor(10000, () => Asks > 0);
+                // A write that fails is dropped and the next tick sends again, so the test waits
+                // for the file, not for the first ask.
+                PumpFor(10000, () => File.Exists(FilePath));
                 Assert.Equal("HomeScore=12; GuestScore=7", File.ReadAllLines(FilePath)[0]);
 
                 Options.DataOutputEnabled.Value = false;

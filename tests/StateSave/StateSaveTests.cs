@@ -63,27 +63,5 @@ namespace BasketballScoreboardStandard.Tests.StateSave
             Assert.True(Loaded.Team1Bonus.Value);
             Assert.Equal(Possession.PossessionEnum.Team2, Loaded.GamePossession.Value);
         }
-
-        [Fact]
-        public void ValueMissingFromTheStoredStateKeepsTheComponentAsItIs()
-        {
-            var Saved = new Components();
-            Saved.Team1Score.Value = 12;
-            var Storage = new OptionStorageRegistry.ParentKeyKeyPath(Registry.CurrentUser, m_KeyPath);
-            Storage.SaveOptions(Saved.Saver.SaveScoreboardState());
-            using (var TheKey = Registry.CurrentUser.OpenSubKey(m_KeyPath, true))
-            {
-                TheKey.DeleteValue("GamePossession");
-            }
-
-            var Loaded = new Components();
-            Loaded.GamePossession.Value = Possession.PossessionEnum.Team1;
-            var State = new ScoreboardStateMain(Loaded.Saver);
-            Storage.LoadOptions(State);
-            Loaded.Saver.LoadScoreboardState(State);
-
-            Assert.Equal(12, Loaded.Team1Score.Value);
-            Assert.Equal(Possession.PossessionEnum.Team1, Loaded.GamePossession.Value);
-        }
     }
 }

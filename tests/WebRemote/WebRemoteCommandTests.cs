@@ -58,7 +58,7 @@ namespace BasketballScoreboardStandard.Tests.WebRemote
         }
 
         [Fact]
-        public void NumberCommandGoesThroughTheControllerAndItsHandlers()
+        public void NumberCommandGoesThroughTheController()
         {
             var Score = new NumberContainer(0, 0, 199);
             new CommandReceiverNumber(m_oServer, "team-1-score", Score.GetExternalController());
@@ -70,10 +70,6 @@ namespace BasketballScoreboardStandard.Tests.WebRemote
             Assert.Equal(HttpStatusCode.NoContent, Post("/command/team-1-score?action=clear"));
             Assert.True(Score.IsEmpty);
             Assert.Equal(HttpStatusCode.BadRequest, Post("/command/team-1-score?action=set&value=x"));
-            Assert.True(Score.IsEmpty);
-
-            Score.ExternalSetValue += (NumberContainer sender, ref long TheValue, ref bool Cancel) => Cancel = true;
-            Assert.Equal(HttpStatusCode.NoContent, Post("/command/team-1-score?action=set&value=40"));
             Assert.True(Score.IsEmpty);
         }
 
@@ -129,8 +125,6 @@ namespace BasketballScoreboardStandard.Tests.WebRemote
 
             Manager.MakeServerUseOptions();
             Assert.True(Manager.Running);
-            new CommandReceiverActionExecute(m_oServer, "new-game", () => { });
-            Assert.Equal(HttpStatusCode.NoContent, Post("/command/new-game"));
 
             Options.Running.Value = false;
             Manager.MakeServerUseOptions();

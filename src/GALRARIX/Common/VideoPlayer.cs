@@ -278,22 +278,9 @@ namespace GALRARIX.Common
                 }
             }
 
-            public bool IsPlaying
-            {
-                get
-                {
-                    return m_oVideoPlayer.IsPlaying;
-                }
-            }
-
             public void TriggerQueue(VideoPlayerOptionVideoQueue TheQueue)
             {
                 m_oVideoPlayer.TriggerQueue(TheQueue);
-            }
-
-            public void StopPlayback()
-            {
-                m_oVideoPlayer.StopPlayback();
             }
 
             internal void RaisePlaybackStarted()

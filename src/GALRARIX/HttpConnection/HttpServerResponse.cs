@@ -39,11 +39,6 @@ namespace GALRARIX.HttpConnection
             set { m_Body = value; }
         }
 
-        internal bool Sent
-        {
-            get { return m_Sent; }
-        }
-
         /// <summary>
         /// A client that has gone away is not an error of the program: a failed write is dropped.
         /// </summary>

@@ -9,13 +9,11 @@ namespace GALRARIX.NetworkScoreboard
     public class ProfileScreenType
     {
         private readonly string m_Id;
-        private readonly string m_Name;
         private readonly Type m_FormType;
 
         public ProfileScreenType(string Id, string Name, Type FormType)
         {
             m_Id = Id;
-            m_Name = Name;
             m_FormType = FormType;
         }
 
@@ -24,14 +22,6 @@ namespace GALRARIX.NetworkScoreboard
             get
             {
                 return m_Id;
-            }
-        }
-
-        public string Name
-        {
-            get
-            {
-                return m_Name;
             }
         }
 

@@ -177,33 +177,6 @@ namespace GALRARIX.Options
             LoadTexts(ProgramName, SECTION_MEDIA, m_oMedia);
         }
 
-        public void SaveToRegistry(string ProgramName)
-        {
-            foreach (KeyValuePair<string, Keys> Pair in m_oKeys)
-            {
-                SaveValue(ProgramName, SECTION_KEYS, Pair.Key, ((int)Pair.Value).ToString(CultureInfo.InvariantCulture));
-            }
-            foreach (KeyValuePair<string, Color> Pair in m_oColors)
-            {
-                SaveValue(ProgramName, SECTION_COLORS, Pair.Key, Pair.Value.ToArgb().ToString(CultureInfo.InvariantCulture));
-            }
-            foreach (KeyValuePair<string, TimeSpan> Pair in m_oTimes)
-            {
-                SaveValue(ProgramName, SECTION_TIMES, Pair.Key, Pair.Value.ToString());
-            }
-            foreach (KeyValuePair<string, TimeKeeper.CountDirectionEnum> Pair in m_oClockDirections)
-            {
-                SaveValue(ProgramName, SECTION_CLOCK_DIRECTIONS, Pair.Key, ((int)Pair.Value).ToString(CultureInfo.InvariantCulture));
-            }
-            foreach (KeyValuePair<string, LEDTypeEnum> Pair in m_oDigitTypes)
-            {
-                SaveValue(ProgramName, SECTION_DIGIT_TYPES, Pair.Key, ((int)Pair.Value).ToString(CultureInfo.InvariantCulture));
-            }
-            SaveTexts(ProgramName, SECTION_TEXT, m_oTexts);
-            SaveTexts(ProgramName, SECTION_PICTURES, m_oPictures);
-            SaveTexts(ProgramName, SECTION_MEDIA, m_oMedia);
-        }
-
         private static void LoadTexts(string ProgramName, string Section, Dictionary<string, string> Texts)
         {
             foreach (string Name in new List<string>(Texts.Keys))
@@ -213,22 +186,6 @@ namespace GALRARIX.Options
                 {
                     Texts[Name] = Stored;
                 }
-            }
-        }
-
-        private static void SaveTexts(string ProgramName, string Section, Dictionary<string, string> Texts)
-        {
-            foreach (KeyValuePair<string, string> Pair in Texts)
-            {
-                SaveValue(ProgramName, Section, Pair.Key, Pair.Value ?? "");
-            }
-        }
-
-        private static void SaveValue(string ProgramName, string Section, string Name, string Value)
-        {
-            using (RegistryKey SectionKey = Registry.CurrentUser.CreateSubKey(REGISTRY_KEY_PATH_BASE + "\\" + ProgramName + "\\" + Section))
-            {
-                SectionKey.SetValue(Name, Value);
             }
         }
 
