@@ -36,12 +36,13 @@ namespace BasketballScoreboardStandard.Tests.DataOutput
                 Data.SetGuestScore("7");
                 EventInfo.Data = Data;
             };
+            // Mono starts a timer only on a thread that has a message queue (else it waits for a
+            // window to be activated); xunit may run this test on a thread that has none yet.
+            Application.DoEvents();
             try
             {
                 Output.Options = Options;
-                // A write that fails is dropped and the next tick sends again, so the test waits
-                // for the file, not for the first ask.
-                PumpFor(10000, () => File.Exists(FilePath));
+                PumpFor(10000, () => Asks > 0);
                 Assert.Equal("HomeScore=12; GuestScore=7", File.ReadAllLines(FilePath)[0]);
 
                 Options.DataOutputEnabled.Value = false;
