@@ -52,6 +52,8 @@ namespace Basketball_Scoreboard_Standard
             m_oGamePossessionHandler.ValueChanged += m_oGamePossessionHandler_ValueChanged;
             m_oKeyDebounce = new GALRARIX.Common.KeyDebounce();
             InitializeComponent();
+            CommonFunctions.PutEditBoxFirst(nudScoreHome);
+            CommonFunctions.PutEditBoxFirst(nudScoreVisitor);
 
             // Everything below needs the controls made by InitializeComponent.
             m_oScoreboard = Scoreboard;

@@ -72,6 +72,13 @@ namespace BasketballScoreboardStandard.Tests.Program
             return (T)TheType.GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Owner);
         }
 
+        private static void AssertEditAreaClearOfButtons(UpDownBase Box)
+        {
+            TextBox Edit = Box.Controls.OfType<TextBox>().First();
+            Control Buttons = Box.Controls.Cast<Control>().First(c => c != Edit);
+            Assert.True(Edit.Right <= Buttons.Left, Edit.Bounds + " runs under " + Buttons.Bounds);
+        }
+
         [Fact]
         public void StartShowsIntroThenTrialNoticeThenBothScreens()
         {
@@ -185,6 +192,7 @@ namespace BasketballScoreboardStandard.Tests.Program
             Assert.Equal("5", DisplayControl.lednLeftScore.Text);
             Assert.Equal("2", DisplayControl.lednRightScore.Text);
             Assert.Equal(5m, Control.nudScoreHome.Value);
+            AssertEditAreaClearOfButtons(Control.nudScoreHome);
 
             DisplayControl.lednRightScore.Focus();
             Key(DisplayControl.lednRightScore, Keys.D4);
@@ -228,6 +236,13 @@ namespace BasketballScoreboardStandard.Tests.Program
             Assert.Equal(m_oScoreboard.Options.ColorBonusOn.Value.ToArgb(), DisplayControl.lblLeftBonus.ForeColor.ToArgb());
             Key(Display, Keys.G);
             Assert.False(m_oScoreboard.Team2Bonus.Data);
+            // The control screen's lights, scaled with the form, sit just beside BONUS.
+            Label Bonus = Control.lblBonus;
+            Assert.InRange(Bonus.Left - (Control.shpBonusHome.Left + Control.shpBonusHome.Width), 0, Bonus.Height);
+            Assert.InRange(Control.shpBonusVisitor.Left - Bonus.Right, 0, Bonus.Height);
+            Assert.InRange(Control.shpBonusHome.Top, Bonus.Top, Bonus.Bottom);
+            Assert.Equal(m_oScoreboard.Options.ColorBonusOn.Value.ToArgb(), Control.shpBonusHome.FillColor.ToArgb());
+            Assert.Equal(m_oScoreboard.Options.ColorBonusOff.Value.ToArgb(), Control.shpBonusVisitor.FillColor.ToArgb());
 
             Key(Display, Keys.Left);
             Assert.Equal(GALRARIX.PossessionComponents.Possession.PossessionEnum.Team1, m_oScoreboard.GamePossession.Data);
@@ -267,6 +282,7 @@ namespace BasketballScoreboardStandard.Tests.Program
             Pump(200);
             frmCorrection Correction = Screen<frmCorrection>();
             Assert.Equal(0m, Correction.nsLeftScore.Value);
+            AssertEditAreaClearOfButtons(AllControls(Correction.nsLeftScore).OfType<NumericUpDown>().First());
 
             Correction.nsLeftScore.Value = 12;
             Correction.btnLeftScoreSet.PerformClick();

@@ -25,6 +25,21 @@ namespace GALRARIX.Common
             return false;
         }
 
+        // Mono's UpDownBase docks its edit box before its spin buttons, so the box runs on under
+        // the buttons and hides its digits there; with the edit box first, the buttons are laid
+        // out first.
+        public static void PutEditBoxFirst(UpDownBase Box)
+        {
+            foreach (Control Child in Box.Controls)
+            {
+                if (Child is TextBox)
+                {
+                    Box.Controls.SetChildIndex(Child, 0);
+                    return;
+                }
+            }
+        }
+
         // Reads the picture into memory, so the file is not kept open. None for "", a missing
         // file, or one that is not a picture or cannot be read now.
         public static Image LoadPicture(string FilePath)
@@ -131,17 +146,16 @@ namespace GALRARIX.Common
         }
 
         // Scales the shapes of Container by Factor (a ShapeContainer does not scale its shapes
-        // when it is scaled itself); Specified says which of the bounds are scaled.
+        // when it is scaled itself). The shapes are the form's children, so their position and
+        // size are scaled as child controls are, whichever of the form's own bounds Specified names.
         public static void ScaleShapes(ref ShapeContainer Container, SizeF Factor, BoundsSpecified Specified)
         {
             if (Container == null)
             {
                 return;
             }
-            float FactorX = (Specified & BoundsSpecified.X) != 0 ? Factor.Width : 1f;
-            float FactorY = (Specified & BoundsSpecified.Y) != 0 ? Factor.Height : 1f;
-            float FactorWidth = (Specified & BoundsSpecified.Width) != 0 ? Factor.Width : 1f;
-            float FactorHeight = (Specified & BoundsSpecified.Height) != 0 ? Factor.Height : 1f;
+            float FactorX = Factor.Width;
+            float FactorY = Factor.Height;
             foreach (Shape TheShape in Container.Shapes)
             {
                 SimpleShape Simple = TheShape as SimpleShape;
@@ -149,7 +163,7 @@ namespace GALRARIX.Common
                 if (Simple != null)
                 {
                     Simple.Location = new Point((int)Math.Round(Simple.Left * FactorX), (int)Math.Round(Simple.Top * FactorY));
-                    Simple.Size = new Size((int)Math.Round(Simple.Width * FactorWidth), (int)Math.Round(Simple.Height * FactorHeight));
+                    Simple.Size = new Size((int)Math.Round(Simple.Width * FactorX), (int)Math.Round(Simple.Height * FactorY));
                 }
                 else if (Line != null)
                 {

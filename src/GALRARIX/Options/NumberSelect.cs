@@ -123,6 +123,7 @@ namespace GALRARIX.Options
         public NumberSelect()
         {
             m_oClearButton.Click += ClearButton_Click;
+            GALRARIX.Common.CommonFunctions.PutEditBoxFirst(m_oBox);
             Controls.Add(m_oBox);
             Controls.Add(m_oClearButton);
             ArrangeControls();
