@@ -1295,11 +1295,28 @@ namespace Basketball_Scoreboard_Standard
         private NonSavedOptions BuildNonSavedOptions()
         {
             var TheOptions = new NonSavedOptions();
+            TheOptions.ShowControlScreen.Value = IsControlScreenEnabled();
             return TheOptions;
         }
 
+        /// <summary>
+        /// The options form asks for the licence when its control screen box is checked, so a
+        /// checked box here has the licence.
+        /// </summary>
         private void ApplyNonSavedOptions(NonSavedOptions TheOptions)
         {
+            if (TheOptions.ShowControlScreen.Value == IsControlScreenEnabled())
+            {
+                return;
+            }
+            if (TheOptions.ShowControlScreen.Value)
+            {
+                EnableProfileScreenTypeGroup(m_oProfileScreenTypeGroupControlScreen, true);
+            }
+            else
+            {
+                ControlScreenAvailableDisable();
+            }
         }
 
         private void ApplyOptionsFromOptionsScreen(ScoreboardOptions OptionsScreenOptions)

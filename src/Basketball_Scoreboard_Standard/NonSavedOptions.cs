@@ -7,6 +7,11 @@ namespace Basketball_Scoreboard_Standard
     class NonSavedOptions : GALRARIX.OptionsModular.BaseOptionObject
     {
         /// <summary>
+        /// Whether the profile shows the control screen.
+        /// </summary>
+        public GALRARIX.OptionsModular.BooleanOption ShowControlScreen = new GALRARIX.OptionsModular.BooleanOption(false);
+
+        /// <summary>
         /// Constructor
         /// </summary>
         public NonSavedOptions()

@@ -2809,9 +2809,9 @@ namespace Basketball_Scoreboard_Standard
 			tsPeriodLength.Time = Options.TimePeriodLength.Value;
 			tsTimeOutLength.Time = Options.TimeTimeout1.Value;
 			tsTimeOut2Length.Time = Options.TimeTimeout2.Value;
-			// The control screen is a screen of the profile, not an option. Setting CheckState from
-			// code does not raise Click, so no licence check runs here.
-			chkShowControlScreen.Checked = Scoreboard.IsControlScreenEnabled();
+			// The control screen is a screen of the profile, not a saved option. Setting CheckState
+			// from code does not raise Click, so no licence check runs here.
+			chkShowControlScreen.Checked = NonSavedOptions.ShowControlScreen.Value;
 			// The profile always keeps the size and position of each screen, so this box stays
 			// checked.
 			chkSaveWindowState.Checked = true;
@@ -3347,6 +3347,11 @@ namespace Basketball_Scoreboard_Standard
 
 		private void chkShowControlScreen_CheckStateChanged(object sender, EventArgs e)
 		{
+			if (m_Loading)
+			{
+				return;
+			}
+			NonSavedOptions.ShowControlScreen.Value = chkShowControlScreen.Checked;
 		}
 
 		private void chkShowControlScreen_Validating(object sender, CancelEventArgs e)

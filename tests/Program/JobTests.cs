@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -314,9 +315,20 @@ namespace BasketballScoreboardStandard.Tests.Program
             Options.ksHomeScorePlus1.KeyCode = Keys.Z;
             Options.tsPeriodLength.Time = TimeSpan.FromMinutes(10);
             Options.tsPeriodHalf.Text = "HALF";
+            Raise(Options.chkShowControlScreen, "OnClick", EventArgs.Empty);
+            // No printer is installed: Print Keys writes the page as a PNG file.
+            string Page = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "document.png");
+            AnswerMessageBoxes("OK");
+            Options.btnPrintForm.PerformClick();
+            using (Image Printed = Image.FromFile(Page))
+            {
+                Assert.Equal(Options.ClientSize, Printed.Size);
+            }
+            File.Delete(Page);
             Options.btnOk.PerformClick();
             Pump(200);
 
+            Assert.Null(Control);
             Assert.Equal("LIONS", DisplayControl.lblTeamNameLeft.Text);
             Assert.Equal("HALF", DisplayControl.lblPeriod.Text);
             Assert.Equal(Color.Red.ToArgb(), DisplayControl.lednLeftScore.ForeColor.ToArgb());
@@ -328,6 +340,7 @@ namespace BasketballScoreboardStandard.Tests.Program
             Restart();
             Assert.Equal("LIONS", m_oScoreboard.Options.Team1.Name.Value);
             Assert.Equal(Keys.Z, m_oScoreboard.Options.KeyTeam1ScorePlus1.Value);
+            Assert.Null(Control);
 
             Key(Display, Keys.F2);
             Pump(200);

@@ -190,6 +190,37 @@ namespace GALRARIX.NetworkScoreboard
             }
         }
 
+        /// <summary>
+        /// The profile's first screen of a type in the group is enabled; when it has none, a screen
+        /// of the group's first type is added. With ApplyNow the profile is saved and the screen
+        /// opens.
+        /// </summary>
+        protected void EnableProfileScreenTypeGroup(ProfileScreenTypeGroup TheGroup, bool ApplyNow)
+        {
+            ProfileScreen TheScreen = null;
+            foreach (ProfileScreen ThisScreen in CurrentProfile.Screens)
+            {
+                if (TheScreen == null && GroupHasScreenType(TheGroup, ThisScreen.ScreenTypeId.Value))
+                {
+                    TheScreen = ThisScreen;
+                }
+            }
+
+            if (TheScreen == null)
+            {
+                TheScreen = new ProfileScreen();
+                TheScreen.ScreenTypeId.Value = TheGroup.Types[0].Id;
+                CurrentProfile.Screens.Add(TheScreen);
+            }
+
+            TheScreen.Enabled.Value = true;
+            if (ApplyNow)
+            {
+                SaveProfile();
+                UpdateProfileScreenForms();
+            }
+        }
+
         protected bool IsPositionScreensUsingCoordinatesEnabled()
         {
             return CurrentProfile.PositionScreensUsingCoordinates.Value;

@@ -1,7 +1,13 @@
 // Stands in for Microsoft.VisualBasic.PowerPacks (not served by any package registry).
+// The printer is a device: where none is installed, or "Print to file" is ticked, the page is
+// written as a PNG file instead, to PrinterSettings.PrintFileName or else to
+// <DocumentName>.png in the user's documents folder.
+using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Microsoft.VisualBasic.PowerPacks.Printing
@@ -44,22 +50,34 @@ namespace Microsoft.VisualBasic.PowerPacks.Printing
                     PrinterSettings.PrintToFile = true;
                     PrinterSettings.PrintFileName = PrintFileName;
                 }
+                if (PrinterSettings.PrintToFile || PrinterSettings.InstalledPrinters.Count == 0)
+                {
+                    string FilePath = PrinterSettings.PrintFileName;
+                    if (string.IsNullOrEmpty(FilePath))
+                    {
+                        FilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), DocumentName + ".png");
+                    }
+                    ClientImage.Save(FilePath, ImageFormat.Png);
+                    return;
+                }
                 Document.PrintPage += (sender, e) => e.Graphics.DrawImage(ClientImage, e.MarginBounds.Location);
                 Document.Print();
             }
         }
 
-        // The whole window is drawn, then the part that lies under the client area is cut out.
+        // The client area is copied from the screen as it is shown, because Mono's DrawToBitmap
+        // draws no child controls. The form is painted again first, so that the print dialog
+        // that has just closed leaves nothing on it.
         private static Bitmap CaptureClientArea(Form TheForm)
         {
-            Rectangle WindowBounds = TheForm.Bounds;
-            Point ClientOrigin = TheForm.PointToScreen(Point.Empty);
-            Rectangle ClientArea = new Rectangle(ClientOrigin.X - WindowBounds.X, ClientOrigin.Y - WindowBounds.Y, TheForm.ClientSize.Width, TheForm.ClientSize.Height);
-            using (Bitmap WindowImage = new Bitmap(WindowBounds.Width, WindowBounds.Height))
+            TheForm.Refresh();
+            Application.DoEvents();
+            Bitmap ClientImage = new Bitmap(TheForm.ClientSize.Width, TheForm.ClientSize.Height);
+            using (Graphics ImageGraphics = Graphics.FromImage(ClientImage))
             {
-                TheForm.DrawToBitmap(WindowImage, new Rectangle(Point.Empty, WindowBounds.Size));
-                return WindowImage.Clone(ClientArea, WindowImage.PixelFormat);
+                ImageGraphics.CopyFromScreen(TheForm.PointToScreen(Point.Empty), Point.Empty, TheForm.ClientSize);
             }
+            return ClientImage;
         }
     }
 }
