@@ -169,8 +169,10 @@ namespace BasketballScoreboardStandard.Tests.Program
         public void TimeOfDayTogglesButNotWhileTheClockRuns()
         {
             m_oScoreboard = Start();
+            // The minute may turn while the key is handled.
+            string Before = DateTime.Now.ToString("h:mm");
             Key(Display, Keys.M);
-            Assert.Equal(DateTime.Now.ToString("h:mm"), DisplayControl.ledtMainClock.Text);
+            Assert.Contains(DisplayControl.ledtMainClock.Text, new[] { Before, DateTime.Now.ToString("h:mm") });
             Assert.False(Control.btnStartStopClock.Enabled);
             Control.btnGameClock.PerformClick();
             Assert.Equal("20:00", DisplayControl.ledtMainClock.Text);
