@@ -39,17 +39,13 @@ namespace Microsoft.VisualBasic.PowerPacks.Printing
 
         public void Print(Form printForm, PrintOption printFormOption)
         {
-            using (Bitmap ClientImage = CaptureClientArea(printForm))
-            using (PrintDocument Document = new PrintDocument())
+            if (PrintAction == PrintAction.PrintToFile)
             {
-                Document.DocumentName = DocumentName;
-                Document.PrinterSettings = PrinterSettings;
-                Document.DefaultPageSettings = PrinterSettings.DefaultPageSettings;
-                if (PrintAction == PrintAction.PrintToFile)
-                {
-                    PrinterSettings.PrintToFile = true;
-                    PrinterSettings.PrintFileName = PrintFileName;
-                }
+                PrinterSettings.PrintToFile = true;
+                PrinterSettings.PrintFileName = PrintFileName;
+            }
+            using (Bitmap ClientImage = CaptureClientArea(printForm))
+            {
                 if (PrinterSettings.PrintToFile || PrinterSettings.InstalledPrinters.Count == 0)
                 {
                     string FilePath = PrinterSettings.PrintFileName;
@@ -60,8 +56,14 @@ namespace Microsoft.VisualBasic.PowerPacks.Printing
                     ClientImage.Save(FilePath, ImageFormat.Png);
                     return;
                 }
-                Document.PrintPage += (sender, e) => e.Graphics.DrawImage(ClientImage, e.MarginBounds.Location);
-                Document.Print();
+                using (PrintDocument Document = new PrintDocument())
+                {
+                    Document.DocumentName = DocumentName;
+                    Document.PrinterSettings = PrinterSettings;
+                    Document.DefaultPageSettings = PrinterSettings.DefaultPageSettings;
+                    Document.PrintPage += (sender, e) => e.Graphics.DrawImage(ClientImage, e.MarginBounds.Location);
+                    Document.Print();
+                }
             }
         }
 
