@@ -911,9 +911,8 @@ namespace Basketball_Scoreboard_Standard {
             pnlIndicatorsRightDivider.Visible = CurOptions.UseBonus.Value && CurOptions.UsePossession.Value;
             tlpIndicatorsLeft.Visible = CurOptions.UseBonus.Value || CurOptions.UsePossession.Value;
             tlpIndicatorsRight.Visible = CurOptions.UseBonus.Value || CurOptions.UsePossession.Value;
-            // When the period is hidden, this spacer stays visible to keep the vertical space
-            // below the period label.
-            pnlPeriodBelowLabel.Visible = ! CurOptions.UsePeriod.Value;
+            // The spacer below the period label shows and hides with the label.
+            pnlPeriodBelowLabel.Visible = CurOptions.UsePeriod.Value;
             //
 
             //Apply contents.

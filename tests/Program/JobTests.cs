@@ -333,6 +333,7 @@ namespace BasketballScoreboardStandard.Tests.Program
             Assert.Null(Control);
             Assert.Equal("LIONS", DisplayControl.lblTeamNameLeft.Text);
             Assert.Equal("HALF", DisplayControl.lblPeriod.Text);
+            Assert.True(DisplayControl.pnlPeriodBelowLabel.Visible);
             Assert.Equal(Color.Red.ToArgb(), DisplayControl.lednLeftScore.ForeColor.ToArgb());
             Key(Display, Keys.Z);
             Assert.Equal("1", DisplayControl.lednLeftScore.Text);
@@ -360,6 +361,7 @@ namespace BasketballScoreboardStandard.Tests.Program
             m_oScoreboard.Options.KeyTeam1ScorePlus1.Value = Keys.Z;
             m_oScoreboard.Options.ColorScores.Value = Color.Red;
             m_oScoreboard.Options.TextPeriod.Value = "HALF";
+            m_oScoreboard.Options.UsePeriod.Value = false;
             Key(Display, Keys.F2);
             Pump(200);
             frmOptions Options = Screen<frmOptions>();
@@ -377,6 +379,8 @@ namespace BasketballScoreboardStandard.Tests.Program
             Assert.Equal(Keys.Q, m_oScoreboard.Options.KeyTeam1ScorePlus1.Value);
             Assert.Equal(Color.FromArgb(255, 128, 0).ToArgb(), m_oScoreboard.Options.ColorScores.Value.ToArgb());
             Assert.Equal("PERIOD", DisplayControl.lblPeriod.Text);
+            Assert.False(DisplayControl.lblPeriod.Visible);
+            Assert.False(DisplayControl.pnlPeriodBelowLabel.Visible);
         }
 
         [Fact]
