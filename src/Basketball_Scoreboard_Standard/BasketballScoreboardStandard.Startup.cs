@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace Basketball_Scoreboard_Standard
 {
     /// <summary>
-    /// The scoreboard's start-up: it creates every component through its event-hooking property,
-    /// loads the options, shows the intro and then opens the screens.
+    /// The scoreboard's start-up: it loads the options, creates the components (those with events
+    /// through their event-hooking properties), shows the intro and then opens the screens.
     /// </summary>
     public partial class BasketballScoreboardStandard
     {

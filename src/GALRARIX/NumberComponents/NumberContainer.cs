@@ -62,7 +62,7 @@ namespace GALRARIX.NumberComponents
         }
 
         /// <summary>
-        /// Lowering the limit brings a larger value down to it.
+        /// Raising the limit brings a smaller value up to it.
         /// </summary>
         public long Min
         {

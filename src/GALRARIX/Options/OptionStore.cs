@@ -13,7 +13,7 @@ namespace GALRARIX.Options
     /// The option store of version 2, kept to read a version 2 installation's settings. Each
     /// value is added with its default; the registry holds them where VB's SaveSetting puts
     /// them, as text values under "Software\VB and VBA Program Settings\program\section", one
-    /// section per type, so a key and a sound may share a name. The registry is used directly
+    /// section per type, so a key and a video may share a name. The registry is used directly
     /// because Mono's GetSetting answers "" for a value that is not stored.
     /// </summary>
     public class OptionStore
