@@ -12,17 +12,17 @@ namespace Basketball_Scoreboard_Standard
     class MainClockSourceOption
     {
 
-        private IStringSource m_oSource;
         // Source to use
-        private ExternalController m_oController;
+        private IStringSource m_oSource;
         // Controller of this clock
-        private string m_sDisplayText = "";
+        private ExternalController m_oController;
         // Text to display for this clock
-        private IClockSource m_oClock;
+        private string m_sDisplayText = "";
         // Handle to the underlying clock, if known
+        private IClockSource m_oClock;
 
-        private object m_lConstantRunningState;
         // Whether this clock is constantly running or paused, or None
+        private ConstantRunningStateEnum m_lConstantRunningState;
 
 
         public enum ConstantRunningStateEnum
@@ -58,10 +58,6 @@ namespace Basketball_Scoreboard_Standard
         {
         }
 
-        /// <summary>
-        /// The running state is stored boxed as object and cast back in ConstantRunningState. If a
-        /// value of any other type were stored there, the cast would throw.
-        /// </summary>
         public MainClockSourceOption(IStringSource TheSource, ExternalController TheController, string TheDisplayText
             , IClockSource TheClock, ConstantRunningStateEnum TheConstantRunningState)
         {
@@ -110,7 +106,7 @@ namespace Basketball_Scoreboard_Standard
         {
             get
             {
-                return(ConstantRunningStateEnum)m_lConstantRunningState;
+                return m_lConstantRunningState;
             }
         }
     }
