@@ -195,7 +195,7 @@ namespace Basketball_Scoreboard_Standard
 			V3ScoreboardOptions.ColorTextAndBorders.Value = V2ScoreboardOptions.get_Color(cCText);
 			V3ScoreboardOptions.ColorPeriodClock.Value = V2ScoreboardOptions.get_Color(cCPeriodTime);
 			V3ScoreboardOptions.ColorScores.Value = V2ScoreboardOptions.get_Color(cCScores);
-			V3ScoreboardOptions.ColorPeriod.Value = V2ScoreboardOptions.get_Color("Period");
+			V3ScoreboardOptions.ColorPeriod.Value = V2ScoreboardOptions.get_Color(cCPeriod);
 			V3ScoreboardOptions.ColorPossessionOn.Value = V2ScoreboardOptions.get_Color(cCPossLights);
 			// Possession and bonus lights that are off take the old form background, so they blend
 			// into the background as in the old layout.
@@ -206,7 +206,7 @@ namespace Basketball_Scoreboard_Standard
 			V3ScoreboardOptions.SelectedElementDisplayScreenEnabled.Value = Conversion.Val(V2ScoreboardOptions.get_Text(cTSelectedThickness)) > 0;
 			V3ScoreboardOptions.SelectedElementDisplayScreenColor.Value = V2ScoreboardOptions.get_Color(cCSelectedElement);
 			// Thickness is capped at 3 and rounded; a stored "5" becomes 3, "2.6" becomes 3, "1.4"
-			// becomes 1. Zero or non-numeric text leaves highlighting disabled (line 194) but
+			// becomes 1. Zero or non-numeric text leaves highlighting disabled (see above) but
 			// still stores thickness 3.
 			if (Conversion.Val(V2ScoreboardOptions.get_Text(cTSelectedThickness)) > 0)
 			{
@@ -226,20 +226,17 @@ namespace Basketball_Scoreboard_Standard
 			V3ScoreboardOptions.PeriodClockDirection.Value = V2ScoreboardOptions.get_ClockDirection(cDPeriodDirection);
 			// The digit type is copied only when it is one of the types the new version allows;
 			// otherwise the current value is kept.
-			foreach (var er in UIHelper.AllowedDigitTypes)
+			foreach (var AllowedType in UIHelper.AllowedDigitTypes)
 			{
-				if (V2ScoreboardOptions.get_DigitType(cDDigitType) == er)
+				if (V2ScoreboardOptions.get_DigitType(cDDigitType) == AllowedType)
 				{
 					V3ScoreboardOptions.DigitType.Value = V2ScoreboardOptions.get_DigitType(cDDigitType);
 					break;
 				}
 			}
 
-			{
-				var withBlock = V3ScoreboardOptions.TopDisplayContent;
-				withBlock.Message.Value = V2ScoreboardOptions.get_Text(cTTitle);
-				withBlock.ShowContentItem.Value = ContentDisplayOption.ContentItemEnum.Message;
-			}
+			V3ScoreboardOptions.TopDisplayContent.Message.Value = V2ScoreboardOptions.get_Text(cTTitle);
+			V3ScoreboardOptions.TopDisplayContent.ShowContentItem.Value = ContentDisplayOption.ContentItemEnum.Message;
 
 			V3ScoreboardOptions.Team1.Name.Value = V2ScoreboardOptions.get_Text(cTTeamNameHome);
 			V3ScoreboardOptions.Team1.Logo.Value = V2ScoreboardOptions.get_Picture(cPTeamLogoHome);
@@ -279,23 +276,20 @@ namespace Basketball_Scoreboard_Standard
 			string TheName = "Video " + VideoNumber.ToString();
 			RemoveVideoQueueWithName(VideoPlayer, TheName);
 
-			{
-				var withBlock = VideoQueue;
-				withBlock.Name.Value = TheName;
-				VideoPlayer.VideoQueues.Add(VideoQueue);
-				InsertKey(withBlock.TriggerKey, V2ScoreboardOptions[KeyName]);
-				withBlock.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
-				withBlock.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
-				withBlock.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
+			VideoQueue.Name.Value = TheName;
+			VideoPlayer.VideoQueues.Add(VideoQueue);
+			InsertKey(VideoQueue.TriggerKey, V2ScoreboardOptions[KeyName]);
+			VideoQueue.NumberOfVideosToPlay.Value = VideoPlayerOptionVideoQueue.NumberOfVideosToPlayEnum.AllVideosInQueueOnce;
+			VideoQueue.PlayOrder.Value = VideoPlayerOptionVideoQueue.PlayOrderEnum.InOrder;
+			VideoQueue.WhereToStart.Value = VideoPlayerOptionVideoQueue.WhereToStartEnum.FirstVideo;
 
-				// An empty or null media path leaves the queue with no videos and does not count
-				// towards enabling videos.
-				if ((V2ScoreboardOptions.get_Media(MediaName) ?? "") != "")
-				{
-					Video.VideoFile.Value = V2ScoreboardOptions.get_Media(MediaName);
-					withBlock.Videos.Add(Video);
-					HaveVideoSelected = true;
-				}
+			// An empty or null media path leaves the queue with no videos and does not count
+			// towards enabling videos.
+			if ((V2ScoreboardOptions.get_Media(MediaName) ?? "") != "")
+			{
+				Video.VideoFile.Value = V2ScoreboardOptions.get_Media(MediaName);
+				VideoQueue.Videos.Add(Video);
+				HaveVideoSelected = true;
 			}
 		}
 
@@ -305,11 +299,11 @@ namespace Basketball_Scoreboard_Standard
 		/// </summary>
 		void RemoveVideoQueueWithName(VideoPlayerOption VideoPlayer, string TheName)
 		{
-			foreach (var ThePairOption in VideoPlayer.VideoQueues)
+			foreach (var ThisQueue in VideoPlayer.VideoQueues)
 			{
-				if ((ThePairOption.Name.Value ?? "") == (TheName ?? ""))
+				if ((ThisQueue.Name.Value ?? "") == (TheName ?? ""))
 				{
-					VideoPlayer.VideoQueues.Remove(ThePairOption);
+					VideoPlayer.VideoQueues.Remove(ThisQueue);
 					break;
 				}
 			}
@@ -348,7 +342,7 @@ namespace Basketball_Scoreboard_Standard
 
 			V2ScoreboardOptions.ColorAdd(cCFormBackground, Color.FromArgb(64, 64, 64), "");
 			V2ScoreboardOptions.ColorAdd(cCNumberBackground, Color.Black, "");
-			V2ScoreboardOptions.ColorAdd("Period", Color.FromArgb(0, 192, 0), "");
+			V2ScoreboardOptions.ColorAdd(cCPeriod, Color.FromArgb(0, 192, 0), "");
 			V2ScoreboardOptions.ColorAdd(cCScores, Color.Orange, "");
 			V2ScoreboardOptions.ColorAdd(cCText, Color.White, "");
 			V2ScoreboardOptions.ColorAdd(cCPeriodTime, Color.Red, "");
@@ -372,7 +366,7 @@ namespace Basketball_Scoreboard_Standard
 			V2ScoreboardOptions.TextAdd(cTShowHelpAfterSplash, Conversions.ToString(1), "");
 			V2ScoreboardOptions.TextAdd(cTTitle, "Field Name", "");
 			V2ScoreboardOptions.TextAdd(cTSaveWindowState, Conversions.ToString(1), "");
-			V2ScoreboardOptions.TextAdd(cTPeriodHalf, "Period", "");
+			V2ScoreboardOptions.TextAdd(cTPeriodHalf, cTDPeriodHalf, "");
 			V2ScoreboardOptions.TextAdd(cTBonus, cTDBonus, "");
 			V2ScoreboardOptions.TextAdd(cTPossession, cTDPossession, "");
 
@@ -481,20 +475,20 @@ namespace Basketball_Scoreboard_Standard
 		{
 			// Stays null unless window state saving is on, so the screen keeps its default size
 			// and position.
-			WindowStateOption WindowSateOption = null;
+			WindowStateOption OldWindowState = null;
 			var NewScreen = new ReplaceProfileScreen();
 			if (SaveSizeAndPosition)
 			{
-				WindowSateOption = WindowState.GetWindowStateNormalForm(cProgramName, WindowName);
+				OldWindowState = WindowState.GetWindowStateNormalForm(cProgramName, WindowName);
 			}
 			NewScreen.Enabled = ScreenEnabled;
 			NewScreen.ScreenTypeId = ScreenTypeId;
 			NewScreen.FormStateMode = FormState.FormStateModeEnum.Interactive;
-			if (WindowSateOption is not null)
+			if (OldWindowState is not null)
 			{
-				NewScreen.IsMaximized = WindowSateOption.Maximized.Value;
-				NewScreen.IsFullScreen = WindowSateOption.FullScreen.Value;
-				NewScreen.CurrentBounds = new Rectangle(WindowSateOption.WindowLeft.Value, WindowSateOption.WindowTop.Value, WindowSateOption.WindowWidth.Value, WindowSateOption.WindowHeight.Value);
+				NewScreen.IsMaximized = OldWindowState.Maximized.Value;
+				NewScreen.IsFullScreen = OldWindowState.FullScreen.Value;
+				NewScreen.CurrentBounds = new Rectangle(OldWindowState.WindowLeft.Value, OldWindowState.WindowTop.Value, OldWindowState.WindowWidth.Value, OldWindowState.WindowHeight.Value);
 			}
 			ReplaceProfileScreens.Add(NewScreen);
 			if (NewScreen.Enabled)
@@ -514,7 +508,7 @@ namespace Basketball_Scoreboard_Standard
 			V3WebRemoteOptions.Password.Value = V2WebRemoteOptions.get_Text(cTRemotePassword);
 			bool RemotePortAuto;
 			// Conversions.ToString(true) writes the default as "True", which bool.TryParse
-			// accepts; a stored value that fails to parse leaves RemotePortAuto false, so line 470
+			// accepts; a stored value that fails to parse leaves RemotePortAuto false, so the check below
 			// forces auto port back on.
 			bool ParsedRemotePortAuto = bool.TryParse(V2WebRemoteOptions.get_Text(cTRemotePortAuto), out RemotePortAuto);
 			V3WebRemoteOptions.PortAuto.Value = RemotePortAuto;
