@@ -2096,21 +2096,21 @@ namespace Basketball_Scoreboard_Standard
                 PreviewKeyDownEventHandler eventHandler = ArrowKeys_PreviewKeyDown;
                 EventHandler eventHandler2 = HighlightNothing_Enter;
                 EventHandler eventHandler3 = btnTimeOut2_Click;
-                Button btnTimeOut = _btnTimeOut2;
-                if (btnTimeOut != null)
+                Button btnTimeOut2 = _btnTimeOut2;
+                if (btnTimeOut2 != null)
                 {
-                    btnTimeOut.PreviewKeyDown -= eventHandler;
-                    btnTimeOut.Enter -= eventHandler2;
-                    btnTimeOut.Click -= eventHandler3;
+                    btnTimeOut2.PreviewKeyDown -= eventHandler;
+                    btnTimeOut2.Enter -= eventHandler2;
+                    btnTimeOut2.Click -= eventHandler3;
                 }
-                btnTimeOut = value;
-                _btnTimeOut2 = btnTimeOut;
-                btnTimeOut = _btnTimeOut2;
-                if (btnTimeOut != null)
+                btnTimeOut2 = value;
+                _btnTimeOut2 = btnTimeOut2;
+                btnTimeOut2 = _btnTimeOut2;
+                if (btnTimeOut2 != null)
                 {
-                    btnTimeOut.PreviewKeyDown += eventHandler;
-                    btnTimeOut.Enter += eventHandler2;
-                    btnTimeOut.Click += eventHandler3;
+                    btnTimeOut2.PreviewKeyDown += eventHandler;
+                    btnTimeOut2.Enter += eventHandler2;
+                    btnTimeOut2.Click += eventHandler3;
                 }
             }
         }
@@ -2630,9 +2630,9 @@ namespace Basketball_Scoreboard_Standard
                 // does not see each control jump separately. Uncover must follow StretchProps, or
                 // the form stays covered.
                 m_oCover.Cover();
-                // A null collection is passed, so StretchProps gets no extra controls.
-                Microsoft.VisualBasic.Collection c = null;
-                m_oStretch.StretchProps(ref c);
+                // A null exclusion collection is passed, so no control is left out of this stretch.
+                Microsoft.VisualBasic.Collection StretchExclusions = null;
+                m_oStretch.StretchProps(ref StretchExclusions);
                 m_oCover.Uncover();
 
                 // Redraw the highlight so it's not between sizes

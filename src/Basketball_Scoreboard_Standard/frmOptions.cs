@@ -3434,12 +3434,12 @@ namespace Basketball_Scoreboard_Standard
 		/// <summary>
 		/// The login and the port as the control shows them go into the web remote options.
 		/// </summary>
-		private void RemoteConfigToOptions(ref RemoteOptions RemoteConfig, HttpRemoteServerOption RemoteOptions)
+		private void RemoteConfigToOptions(ref RemoteOptions RemoteConfig, HttpRemoteServerOption TheOptions)
 		{
-			RemoteOptions.Username.Value = RemoteConfig.Username;
-			RemoteOptions.Password.Value = RemoteConfig.Password;
-			RemoteOptions.Port.Value = RemoteConfig.Port;
-			RemoteOptions.PortAuto.Value = RemoteConfig.PortAuto;
+			TheOptions.Username.Value = RemoteConfig.Username;
+			TheOptions.Password.Value = RemoteConfig.Password;
+			TheOptions.Port.Value = RemoteConfig.Port;
+			TheOptions.PortAuto.Value = RemoteConfig.PortAuto;
 		}
 
 		/// <summary>

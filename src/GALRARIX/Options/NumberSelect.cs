@@ -25,10 +25,10 @@ namespace GALRARIX.Options
             private bool m_Typed;
             private bool m_Writing;
 
-            public void SetEmpty(bool Value)
+            public void SetEmpty(bool NewEmpty)
             {
                 m_Typed = false;
-                Empty = Value;
+                Empty = NewEmpty;
                 UpdateEditText();
             }
 
