@@ -288,13 +288,13 @@ namespace Basketball_Scoreboard_Standard
             {
                 if (_m_oMainClockSource != null)
                 {
-                    ((GALRARIX.ScoreboardComponentsGeneric.ISourceGeneric<MainClockSourceEnum>)_m_oMainClockSource).DataChanged -= m_oMainClockSource_DataChanged;
+                    _m_oMainClockSource.DataChanged -= m_oMainClockSource_DataChanged;
                 }
 
                 _m_oMainClockSource = value;
                 if (_m_oMainClockSource != null)
                 {
-                    ((GALRARIX.ScoreboardComponentsGeneric.ISourceGeneric<MainClockSourceEnum>)_m_oMainClockSource).DataChanged += m_oMainClockSource_DataChanged;
+                    _m_oMainClockSource.DataChanged += m_oMainClockSource_DataChanged;
                 }
             }
         }
@@ -990,10 +990,9 @@ namespace Basketball_Scoreboard_Standard
             }
             catch (Exception ex)
             {
-                Exception TheException = ex;
                 // The error is shown to the user, then thrown again so the process still ends with
                 // it.
-                Interaction.MsgBox(TheException.ToString(), MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(ex.ToString(), MsgBoxStyle.OkOnly, null);
                 throw;
             }
         }
@@ -1004,7 +1003,7 @@ namespace Basketball_Scoreboard_Standard
         internal void RegisterWeakReference(object TheObject)
         {
             RemoveDeadWeakReferences();
-            m_oWeakReferences.Add(new System.WeakReference(RuntimeHelpers.GetObjectValue(TheObject)));
+            m_oWeakReferences.Add(new System.WeakReference(TheObject));
         }
 
         private void RemoveDeadWeakReferences()
@@ -1130,9 +1129,8 @@ namespace Basketball_Scoreboard_Standard
         internal void ShowOptions(GALRARIX.Common.FormWrapper owner, frmOptions.OptionsTabEnum TabToShow)
         {
             var TheShowOptionsInfo = new ShowOptionsInfo();
-            ShowOptionsInfo withBlock = TheShowOptionsInfo;
-            withBlock.NeedToShowOptions = true;
-            withBlock.TabToShow = TabToShow;
+            TheShowOptionsInfo.NeedToShowOptions = true;
+            TheShowOptionsInfo.TabToShow = TabToShow;
             ShowOptions(owner, TheShowOptionsInfo);
         }
 
@@ -1202,8 +1200,7 @@ namespace Basketball_Scoreboard_Standard
             {
                 return;
             }
-            var TheOptionsForm = m_oOptionsForm;
-            TheOptionsForm.SwitchToTab(TheShowOptionsInfo.TabToShow);
+            m_oOptionsForm.SwitchToTab(TheShowOptionsInfo.TabToShow);
         }
 
         private delegate void DisableFeatureDelegate();
@@ -1390,13 +1387,11 @@ namespace Basketball_Scoreboard_Standard
                 catch (System.IO.FileNotFoundException ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    System.IO.FileNotFoundException TheException = ex;
                     ProjectData.ClearProjectError();
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception TheException = ex;
                     ProjectData.ClearProjectError();
                     continue;
                 }
@@ -1462,7 +1457,7 @@ namespace Basketball_Scoreboard_Standard
             // example 8:00 for an 8-minute period.
             if (m_oOptions.PeriodClockDirection.Value == GALRARIX.Timing.TimeKeeper.CountDirectionEnum.Up)
             {
-                m_oPeriodTime.CurrentTime = default;
+                m_oPeriodTime.CurrentTime = TimeSpan.Zero;
             }
             else
             {
@@ -1621,8 +1616,8 @@ namespace Basketball_Scoreboard_Standard
             // Start timeout
             if (m_oMainClockSource.Value != MainClockSourceEnum.Timeout || m_oTimeoutType.Value != TimeoutType)
             {
-                // Every clock is stopped first so the period clock cannot keep running underneath
-                // the timeout. This only takes effect when start and stop are allowed, which needs
+                // The period clock is stopped first so it cannot keep running underneath the
+                // timeout. This only takes effect when start and stop are allowed, which needs
                 // the main clock source to be PeriodTime.
                 AllClocksSetRunning(false);
                 switch (TimeoutType)
@@ -2321,13 +2316,11 @@ namespace Basketball_Scoreboard_Standard
 
             // The count-up limit is set even when counting down, so that switching direction later
             // already has the period length.
-            GALRARIX.TimeComponents.Clock withBlock = m_oPeriodTime;
-            withBlock.CountDirection = m_oOptions.PeriodClockDirection.Value;
-            withBlock.CountUpToTime = m_oOptions.TimePeriodLength.Value;
-            withBlock = null;
+            m_oPeriodTime.CountDirection = m_oOptions.PeriodClockDirection.Value;
+            m_oPeriodTime.CountUpToTime = m_oOptions.TimePeriodLength.Value;
 
-            // Counting down shows one decimal place, presumably tenths near the end of the period.
-            // Counting up shows none.
+            // Counting down shows tenths of a second below one minute. Counting up shows whole
+            // seconds.
             if (m_oOptions.PeriodClockDirection.Value == GALRARIX.Timing.TimeKeeper.CountDirectionEnum.Up)
             {
                 m_oPeriodTimeFormatter.Formatter = new GALRARIX.TimeComponents.TimeFormatterMinutesSecondsDecimals(2, 0);
@@ -2378,12 +2371,9 @@ namespace Basketball_Scoreboard_Standard
 
         internal void ApplyOptionsScoreBanner(ScoreboardOptions TheOptions)
         {
-            {
-                var withBlock = m_oScoreBannerScreen;
-                withBlock.Options = TheOptions.ScoreBanner;
-                withBlock.SetPictures(TheOptions.PictureScoreboardLogo.UseFilePath, TheOptions.Team1.Logo.UseFilePath, TheOptions.Team2.Logo.UseFilePath);
-                withBlock.SetText(TheOptions.TopDisplayContent.Message.Value, TheOptions.Team1.Name.Value, TheOptions.Team2.Name.Value);
-            }
+            m_oScoreBannerScreen.Options = TheOptions.ScoreBanner;
+            m_oScoreBannerScreen.SetPictures(TheOptions.PictureScoreboardLogo.UseFilePath, TheOptions.Team1.Logo.UseFilePath, TheOptions.Team2.Logo.UseFilePath);
+            m_oScoreBannerScreen.SetText(TheOptions.TopDisplayContent.Message.Value, TheOptions.Team1.Name.Value, TheOptions.Team2.Name.Value);
         }
 
         private void m_oDataOutput_SportzcastDataNeeded(GALRARIX.DataOutput.DataOutput sender, GALRARIX.DataOutput.DataOutput.SportzcastDataNeededInfo EventInfo)
@@ -2394,19 +2384,16 @@ namespace Basketball_Scoreboard_Standard
         private GALRARIX.Sportzcast.SportzcastScoreboardData GetSportzcastDataBasketball()
         {
             var TheData = new GALRARIX.Sportzcast.SportzcastScoreboardDataBasketball();
-            {
-                var withBlock = TheData;
-                withBlock.SetHomeTeamName(m_oOptions.Team1.Name.Value);
-                withBlock.SetHomeScore(m_oTeam1ScoreFormatter.Data);
-                withBlock.SetHomeBonus(m_oTeam1Bonus.Value);
-                withBlock.SetGuestTeamName(m_oOptions.Team2.Name.Value);
-                withBlock.SetGuestScore(m_oTeam2ScoreFormatter.Data);
-                withBlock.SetGuestBonus(m_oTeam2Bonus.Value);
-                withBlock.SetClock(m_oPeriodTimeFormatter.Data, m_oPeriodTime.Running);
-                withBlock.SetPeriod(m_oPeriodFormatterSportzcast.Data);
-                withBlock.SetHomePossession(m_oGamePossession.Data == GALRARIX.PossessionComponents.Possession.PossessionEnum.Team1);
-                withBlock.SetGuestPossession(m_oGamePossession.Data == GALRARIX.PossessionComponents.Possession.PossessionEnum.Team2);
-            }
+            TheData.SetHomeTeamName(m_oOptions.Team1.Name.Value);
+            TheData.SetHomeScore(m_oTeam1ScoreFormatter.Data);
+            TheData.SetHomeBonus(m_oTeam1Bonus.Value);
+            TheData.SetGuestTeamName(m_oOptions.Team2.Name.Value);
+            TheData.SetGuestScore(m_oTeam2ScoreFormatter.Data);
+            TheData.SetGuestBonus(m_oTeam2Bonus.Value);
+            TheData.SetClock(m_oPeriodTimeFormatter.Data, m_oPeriodTime.Running);
+            TheData.SetPeriod(m_oPeriodFormatterSportzcast.Data);
+            TheData.SetHomePossession(m_oGamePossession.Data == GALRARIX.PossessionComponents.Possession.PossessionEnum.Team1);
+            TheData.SetGuestPossession(m_oGamePossession.Data == GALRARIX.PossessionComponents.Possession.PossessionEnum.Team2);
 
             return TheData;
         }
@@ -2426,10 +2413,9 @@ namespace Basketball_Scoreboard_Standard
 
         private void m_oContentTokenHandler_TokenContentRequested(string Token, ref string Content)
         {
-            string MethodName = Token;
             // A null token is treated as an empty string and matches no case, so the content stays
             // unchanged. Text values are HTML-encoded before they go into the page.
-            switch (MethodName ?? "")
+            switch (Token ?? "")
             {
                 case "team-name-team-1":
                     {
@@ -2587,9 +2573,9 @@ namespace Basketball_Scoreboard_Standard
         /// <summary>
         /// This returns lowercase literals that can be placed straight into script.
         /// </summary>
-        private string BooleanToJavascript(object TheBoolean)
+        private string BooleanToJavascript(bool TheBoolean)
         {
-            if (Conversions.ToBoolean(TheBoolean))
+            if (TheBoolean)
             {
                 return "true";
             }
@@ -2815,7 +2801,6 @@ namespace Basketball_Scoreboard_Standard
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exParse = ex;
                 WebRemoteSendErrorResponse(Context, "Invalid JSON object.");
                 ProjectData.ClearProjectError();
                 // The error response is sent here, so callers must treat a default return as
@@ -2834,31 +2819,25 @@ namespace Basketball_Scoreboard_Standard
 
         private void WebRemoteSendNormalResponse(GALRARIX.HttpConnection.HttpServerContext Context, object ResponseObject)
         {
+            // A null object gives 204 with no body. Anything else is sent as JSON with 200.
+            if (ResponseObject is null)
             {
-                var withBlock = Context.Response;
-                // A null object gives 204 with no body. Anything else is sent as JSON with 200.
-                if (ResponseObject is null)
-                {
-                    withBlock.StatusCode = System.Net.HttpStatusCode.NoContent;
-                }
-                else
-                {
-                    withBlock.Headers["content-type"] = "application/json";
-                    withBlock.StatusCode = System.Net.HttpStatusCode.OK;
-                    withBlock.Body = Newtonsoft.Json.JsonConvert.SerializeObject(RuntimeHelpers.GetObjectValue(ResponseObject));
-                }
-                withBlock.Send();
+                Context.Response.StatusCode = System.Net.HttpStatusCode.NoContent;
             }
+            else
+            {
+                Context.Response.Headers["content-type"] = "application/json";
+                Context.Response.StatusCode = System.Net.HttpStatusCode.OK;
+                Context.Response.Body = Newtonsoft.Json.JsonConvert.SerializeObject(ResponseObject);
+            }
+            Context.Response.Send();
         }
 
         private void WebRemoteSendErrorResponse(GALRARIX.HttpConnection.HttpServerContext Context, string Message)
         {
-            {
-                var withBlock = Context.Response;
-                withBlock.StatusCode = System.Net.HttpStatusCode.BadRequest;
-                withBlock.Body = Message;
-                withBlock.Send();
-            }
+            Context.Response.StatusCode = System.Net.HttpStatusCode.BadRequest;
+            Context.Response.Body = Message;
+            Context.Response.Send();
         }
 
         private bool PeriodTimeExpired

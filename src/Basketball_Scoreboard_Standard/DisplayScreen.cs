@@ -86,7 +86,7 @@ namespace Basketball_Scoreboard_Standard {
         //Handles applying files to controls
         private FileOptionApplierList m_oFileOptionAppliers;
 
-        //Manages auto-sizing the title bar text
+        //Manages auto-sizing the team name text
         private GALRARIX.Common.TextAutoSize m_oAutoSizeTeamNames;
         //Manages auto-sizing the period text
         private GALRARIX.Common.TextAutoSize m_oAutoSizePeriod;
@@ -719,17 +719,16 @@ namespace Basketball_Scoreboard_Standard {
             m_oCover = new RedrawCover(ref CoveredControl);
 
             //Create the main clock sources
-            SourceSelector<BasketballScoreboardStandard.MainClockSourceEnum, MainClockSourceOption> MCSSelector = m_oMainClockSourceSelector;
-            MCSSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.PeriodTime,
+            m_oMainClockSourceSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.PeriodTime,
                 new MainClockSourceOption(m_oScoreboard.PeriodTimeFormatted, m_oScoreboard.PeriodTimeController, "Game Clock", m_oScoreboard.PeriodTime, MainClockSourceOption.ConstantRunningStateEnum.None));
-            MCSSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.Timeout,
+            m_oMainClockSourceSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.Timeout,
                 new MainClockSourceOption(m_oScoreboard.TimeoutTimeFormatted, null, "Timeout", m_oScoreboard.TimeoutTime, MainClockSourceOption.ConstantRunningStateEnum.None));
-            MCSSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.TimeOfDay,
+            m_oMainClockSourceSelector.CreateSource(BasketballScoreboardStandard.MainClockSourceEnum.TimeOfDay,
                 new MainClockSourceOption(m_oScoreboard.TimeOfDay, null, "Time of Day", null, MainClockSourceOption.ConstantRunningStateEnum.None));
             // Setting the current source invokes ApplyMainClockSource, which points the main clock
             // handler at the chosen source. The sources therefore have to be created before this
             // line.
-            MCSSelector.CurrentSourceSource = m_oScoreboard.MainClockSource;
+            m_oMainClockSourceSelector.CurrentSourceSource = m_oScoreboard.MainClockSource;
             //
 
             //Attach score handlers
@@ -950,7 +949,7 @@ namespace Basketball_Scoreboard_Standard {
             // The highlight is shown only while the option is enabled and the hosting form is
             // active. Passing null redraws it without selecting a new element.
             ctlHighlight.HideHighlight = ! (m_oScoreboard.Options.SelectedElementDisplayScreenEnabled.Value && IsFormActive);
-            ctlHighlight.SelectedElement((Control)null, false);
+            ctlHighlight.SelectedElement(null, false);
         }
 
         //Handles cleanup on this control's disposition
@@ -1036,7 +1035,7 @@ namespace Basketball_Scoreboard_Standard {
                 //Update things after stretching
                 UpdateMainClockBorder();
                 RefreshTextAutoSizes();
-                ctlHighlight.SelectedElement((Control)null, false);
+                ctlHighlight.SelectedElement(null, false);
                 //
 
                 //Restore the background color

@@ -157,12 +157,9 @@ namespace Basketball_Scoreboard_Standard
 
             if (oResult.NewDisplayControl is object)
             {
-                {
-                    // The new control gets the form's current active state before it is shown,
-                    // because the IsFormActive setter only forwards changes.
-                    var displayControl = (oResult.NewDisplayControl);
-                    displayControl.IsFormActive = IsFormActive;
-                }
+                // The new control gets the form's current active state before it is shown,
+                // because the IsFormActive setter only forwards changes.
+                oResult.NewDisplayControl.IsFormActive = IsFormActive;
 
                 pspMainScoreboard.Controls.Add(oResult.NewDisplayControl);
                 oResult.NewDisplayControl.Dock = DockStyle.Fill;
@@ -190,13 +187,10 @@ namespace Basketball_Scoreboard_Standard
 
             public static GetNewDisplayControlResult CreateKeepExisting()
             {
-                return new GetNewDisplayControlResult(true, (ScoreboardScreenControlBase)null);
+                return new GetNewDisplayControlResult(true, null);
             }
 
-            /// <summary>
-            /// Returns object, so callers must cast the result back to GetNewDisplayControlResult.
-            /// </summary>
-            public static object CreateNewDisplayControl(ScoreboardScreenControlBase NewDisplayControl)
+            public static GetNewDisplayControlResult CreateNewDisplayControl(ScoreboardScreenControlBase NewDisplayControl)
             {
                 return new GetNewDisplayControlResult(false, NewDisplayControl);
             }
@@ -235,7 +229,7 @@ namespace Basketball_Scoreboard_Standard
                 return GetNewDisplayControlResult.CreateKeepExisting();
             }
 
-            return (GetNewDisplayControlResult)GetNewDisplayControlResult.CreateNewDisplayControl(new DisplayScreen(m_oScoreboard));
+            return GetNewDisplayControlResult.CreateNewDisplayControl(new DisplayScreen(m_oScoreboard));
         }
 
         protected ScoreboardScreenControlBase DisplayControl

@@ -41,8 +41,7 @@ namespace GALRARIX.FileCommon
             {
                 // Output is four characters for every three bytes, rounded up: 10 bytes give 16
                 // characters.
-                string RetVal = Convert.ToBase64String(Bytes);
-                return RetVal;
+                return Convert.ToBase64String(Bytes);
             }
             catch (Exception ex)
             {
@@ -126,8 +125,7 @@ namespace GALRARIX.FileCommon
             {
                 // Throws on invalid base64 such as a bad length or bad characters; that message is
                 // returned in ErrorMessage.
-                byte[] RetVal = Convert.FromBase64String(Content);
-                return RetVal;
+                return Convert.FromBase64String(Content);
             }
             catch (Exception ex)
             {

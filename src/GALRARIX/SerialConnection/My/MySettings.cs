@@ -25,8 +25,7 @@ namespace GALRARIX.SerialConnection.My
         {
             get
             {
-                MySettings instance = defaultInstance;
-                return instance;
+                return defaultInstance;
             }
         }
     }
