@@ -508,8 +508,8 @@ namespace Basketball_Scoreboard_Standard
 			V3WebRemoteOptions.Password.Value = V2WebRemoteOptions.get_Text(cTRemotePassword);
 			bool RemotePortAuto;
 			// Conversions.ToString(true) writes the default as "True", which bool.TryParse
-			// accepts; a stored value that fails to parse leaves RemotePortAuto false, so the check below
-			// forces auto port back on.
+			// accepts; a stored value that fails to parse leaves RemotePortAuto false, so the
+			// check below forces auto port back on.
 			bool ParsedRemotePortAuto = bool.TryParse(V2WebRemoteOptions.get_Text(cTRemotePortAuto), out RemotePortAuto);
 			V3WebRemoteOptions.PortAuto.Value = RemotePortAuto;
 
